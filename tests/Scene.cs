@@ -1,0 +1,95 @@
+// The tests' one scene-building helper: the objects every level has (camera, AudioManager, NVChinh,
+// the sparkle prefab), draggable items and targets, and the player's mouse and time.
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Scene
+{
+    readonly List<GameObject> pending = new List<GameObject>();
+    protected readonly AudioManager audio;
+    protected readonly Animator hero;
+    protected readonly GameObject effect;
+
+    protected Scene()
+    {
+        Host.Reset();
+        GameObject cam = Go("Main Camera");
+        cam.tag = "MainCamera";
+        cam.transform.position = new Vector3(0f, 0f, -10f);
+        cam.AddComponent<Camera>();
+        GameObject sound = Go("AudioManager");
+        audio = sound.AddComponent<AudioManager>();
+        audio.effectSource = sound.AddComponent<AudioSource>();
+        audio.musicSource = sound.AddComponent<AudioSource>();
+        hero = Go("NVChinh").AddComponent<Animator>();
+        effect = Go("effect");
+    }
+
+    /// <summary>An object, built inactive until the scene plays so that its fields are set before Awake.</summary>
+    protected GameObject Go(string name, GameObject parent = null, bool active = true, float x = 0f, float y = 0f)
+    {
+        var go = new GameObject(name);
+        if (parent == null)
+        {
+            go.SetActive(false);
+            if (active) pending.Add(go);
+        }
+        else
+        {
+            go.transform.SetParent(parent.transform);
+            go.SetActive(active);
+        }
+        go.transform.position = new Vector3(x, y, 0f);
+        return go;
+    }
+
+    protected GameObject Hidden(string name, GameObject parent = null) { return Go(name, parent, false); }
+
+    /// <summary>A sprite with a trigger collider and a hint as child 0; a target also has a Rigidbody2D.</summary>
+    protected GameObject Item(string name, float x, float y, string tag = "Untagged", bool target = false, GameObject parent = null, bool active = true)
+    {
+        GameObject go = Go(name, parent, active, x, y);
+        go.tag = tag;
+        go.AddComponent<SpriteRenderer>();
+        go.AddComponent<CircleCollider2D>().isTrigger = !target;
+        if (target) go.AddComponent<Rigidbody2D>();
+        Go("hint", go, true, x, y);
+        return go;
+    }
+
+    protected GameObject Target(string name, float x, float y, string tag) { return Item(name, x, y, tag, true); }
+
+    protected static AudioClip Clip(string name, float seconds = 1f) { return AudioClip.Create(name, (int)(seconds * 1000), 1, 1000, false); }
+
+    protected void Begin()
+    {
+        foreach (GameObject go in pending) go.SetActive(true);
+        pending.Clear();
+    }
+
+    protected void Run(float seconds) { Begin(); Host.Run(seconds); }
+
+    protected void Click(GameObject go) { Begin(); Host.Press(go.transform.position); Host.Release(); }
+
+    /// <summary>Presses on from, moves the pointer to (x, y), holds it there for hold seconds, releases.</summary>
+    protected void Drag(GameObject from, float x, float y, float hold = 0.04f)
+    {
+        Begin();
+        Host.Press(from.transform.position);
+        Host.Move(new Vector3(x, y, 0f));
+        Host.Run(hold);
+        Host.Release();
+    }
+
+    protected void Drag(GameObject from, GameObject to, float hold = 0.04f) { Drag(from, to.transform.position.x, to.transform.position.y, hold); }
+
+    protected static bool On(GameObject go) { return go.activeSelf; }
+    protected bool Cheered(string trigger) { return hero.GetBool(trigger); }
+    protected static bool Sparkled() { return GameObject.Find("effect(Clone)") != null; }
+    protected static float Alpha(GameObject go) { return go.GetComponent<SpriteRenderer>().color.a; }
+    protected static void SetAlpha(GameObject go, float a) { go.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, a); }
+    protected static void Near(float expected, float actual) { Assert.InRange(actual, expected - 0.01f, expected + 0.01f); }
+}
