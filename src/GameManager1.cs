@@ -9,14 +9,14 @@ public class GameManager1 : MonoBehaviour {
 	}
 
     /// <summary>
-    /// A second instance destroys the existing GM1 component but does not replace it, so GM1 then
-    /// refers to a destroyed object.
+    /// Keeps one instance across scenes: the first one registers itself, and a later one destroys
+    /// its own object.
     /// </summary>
     void Awake()
     {
         if(GM1!=null)
         {
-            Destroy(GM1);
+            Destroy(gameObject);
         }
 
         else
