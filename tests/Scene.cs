@@ -60,6 +60,14 @@ public abstract class Scene
         return go;
     }
 
+    /// <summary>A draggable item (Dragable2 with a hidden banTayNext) carrying the step script T.</summary>
+    protected T Tool<T>(float x = -3f, float y = 0f, string tag = "Untagged") where T : Component, new()
+    {
+        GameObject go = Item(typeof(T).Name, x, y, tag);
+        go.AddComponent<Dragable2>().banTayNext = Hidden("banTayNext");
+        return go.AddComponent<T>();
+    }
+
     protected GameObject Target(string name, float x, float y, string tag) { return Item(name, x, y, tag, true); }
 
     protected static AudioClip Clip(string name, float seconds = 1f) { return AudioClip.Create(name, (int)(seconds * 1000), 1, 1000, false); }
@@ -86,6 +94,7 @@ public abstract class Scene
 
     protected void Drag(GameObject from, GameObject to, float hold = 0.04f) { Drag(from, to.transform.position.x, to.transform.position.y, hold); }
 
+    protected static Vector3 At(Component c) { return c.transform.position; }
     protected static bool On(GameObject go) { return go.activeSelf; }
     protected bool Cheered(string trigger) { return hero.GetBool(trigger); }
     protected static bool Sparkled() { return GameObject.Find("effect(Clone)") != null; }
