@@ -70,6 +70,27 @@ public abstract class Scene
 
     protected GameObject Target(string name, float x, float y, string tag) { return Item(name, x, y, tag, true); }
 
+    /// <summary>count hidden objects, children of parent when it is given.</summary>
+    protected GameObject[] Hands(int count, GameObject parent = null)
+    {
+        var list = new GameObject[count];
+        for (int i = 0; i < count; i++) list[i] = Hidden("hand" + i, parent);
+        return list;
+    }
+
+    /// <summary>Drops count draggable items of that tag (each with a second child) onto target, one by one.</summary>
+    protected void Fill(GameObject target, string tag, int count, float wait = 0.6f)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            GameObject item = Item("item", -3f, 0f, tag);
+            Go("inner", item);
+            item.AddComponent<Dragable2>();
+            Drag(item, target);
+            Run(wait);
+        }
+    }
+
     protected static AudioClip Clip(string name, float seconds = 1f) { return AudioClip.Create(name, (int)(seconds * 1000), 1, 1000, false); }
 
     protected void Begin()
