@@ -61,11 +61,29 @@ public abstract class Scene
     }
 
     /// <summary>A draggable item (Dragable2 with a hidden banTayNext) carrying the step script T.</summary>
-    protected T Tool<T>(float x = -3f, float y = 0f, string tag = "Untagged") where T : Component, new()
+    protected T Tool<T>(float x = -3f, float y = 0f, string tag = "Untagged", GameObject parent = null) where T : Component, new()
     {
-        GameObject go = Item(typeof(T).Name, x, y, tag);
+        GameObject go = Item(typeof(T).Name, x, y, tag, parent: parent);
         go.AddComponent<Dragable2>().banTayNext = Hidden("banTayNext");
         return go.AddComponent<T>();
+    }
+
+    /// <summary>A Dragable1 icon whose hidden moving copy carries the step script T.</summary>
+    protected T Brush<T>(out Dragable1 drag, string tag = "Untagged") where T : Component, new()
+    {
+        T script = Item(typeof(T).Name, -3f, 0f, tag, active: false).AddComponent<T>();
+        drag = Item("icon", -3f, 0f).AddComponent<Dragable1>();
+        drag.gameObjectMove = script.gameObject;
+        drag.banTayNext = Hidden("banTayNext");
+        return script;
+    }
+
+    /// <summary>count soap bubbles ("XaPhong", with a Rigidbody2D and a ParticleSystem) at one spot.</summary>
+    protected GameObject[] Bubbles(int count, float x = 3f, float y = 0f)
+    {
+        var list = new GameObject[count];
+        for (int i = 0; i < count; i++) (list[i] = Target("bubble", x, y, "XaPhong")).AddComponent<ParticleSystem>();
+        return list;
     }
 
     protected GameObject Target(string name, float x, float y, string tag) { return Item(name, x, y, tag, true); }
@@ -75,6 +93,14 @@ public abstract class Scene
     {
         var list = new GameObject[count];
         for (int i = 0; i < count; i++) list[i] = Hidden("hand" + i, parent);
+        return list;
+    }
+
+    /// <summary>count sprites of that alpha.</summary>
+    protected GameObject[] Spots(int count, float alpha = 0f)
+    {
+        var list = new GameObject[count];
+        for (int i = 0; i < count; i++) SetAlpha(list[i] = Go("spot" + i), alpha);
         return list;
     }
 
@@ -120,6 +146,6 @@ public abstract class Scene
     protected bool Cheered(string trigger) { return hero.GetBool(trigger); }
     protected static bool Sparkled() { return GameObject.Find("effect(Clone)") != null; }
     protected static float Alpha(GameObject go) { return go.GetComponent<SpriteRenderer>().color.a; }
-    protected static void SetAlpha(GameObject go, float a) { go.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, a); }
+    protected static void SetAlpha(GameObject go, float a) { (go.GetComponent<SpriteRenderer>() ?? go.AddComponent<SpriteRenderer>()).color = new Color(1f, 1f, 1f, a); }
     protected static void Near(float expected, float actual) { Assert.InRange(actual, expected - 0.01f, expected + 0.01f); }
 }

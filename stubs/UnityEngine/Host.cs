@@ -52,9 +52,10 @@ namespace UnityEngine
         {
             World.frame++;
             World.deltaTime = frameTime;
-            World.time += frameTime;
+            double step = Math.Round((double)frameTime, 6);
+            World.time += step;
             World.StartPass();
-            for (World.physicsTime += frameTime; World.physicsTime >= 0.02 - 1e-9; World.physicsTime -= 0.02) World.PhysicsStep();
+            for (World.physicsTime += step; World.physicsTime >= 0.02 - 1e-9; World.physicsTime -= 0.02) World.PhysicsStep();
 
             if (World.pressPending)
             {
