@@ -61,6 +61,15 @@ public class MenuTests : Scene
         Assert.True(On(next));
     }
 
+    static string FreeAddress()
+    {
+        var port = new TcpListener(IPAddress.Loopback, 0);
+        port.Start();
+        string root = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+        port.Stop();
+        return root;
+    }
+
     (LoadXmlImage, LoadAdsInApp, LoadRemotePolicy) MakePolicy(string link, string linkEnd)
     {
         GameObject ads = Go("LoadAdsApp");
@@ -73,10 +82,7 @@ public class MenuTests : Scene
     [Fact]
     public void LoadRemotePolicyReadsBothPolicyStrings()
     {
-        var port = new TcpListener(IPAddress.Loopback, 0);
-        port.Start();
-        string root = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-        port.Stop();
+        string root = FreeAddress();
         var server = new HttpListener();
         server.Prefixes.Add(root);
         server.Start();
@@ -114,10 +120,7 @@ public class MenuTests : Scene
     [Fact]
     public void LoadRemotePolicyLeavesEverythingWhenTheServerIsUnreachable()
     {
-        var port = new TcpListener(IPAddress.Loopback, 0);
-        port.Start();
-        string root = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-        port.Stop();
+        string root = FreeAddress();
         var (xml, ads, policy) = MakePolicy(root + "start", root + "end");
         Run(3.5f);
         Assert.Equal((2, 5, 2), (policy.caseToUse, policy.loadTime, policy.showTime));

@@ -79,8 +79,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        const float width = 1280f, height = 720f;
-        public float orthographicSize = 5f;
+        const float width = 1280f, height = 720f, orthographicSize = 5f;
 
         public static Camera main
         {

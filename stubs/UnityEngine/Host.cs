@@ -125,8 +125,8 @@ namespace UnityEngine
 
         internal static void Deactivate(GameObject go)
         {
-            foreach (Component c in go.components)
-                if (c is MonoBehaviour m) StopCoroutines(m);
+            foreach (Component c in go.components.ToArray())
+                if (c is MonoBehaviour m) { StopCoroutines(m); m.Send("OnDisable"); }
             foreach (Transform child in go.transform.children)
                 if (child.gameObject.active) Deactivate(child.gameObject);
         }

@@ -82,6 +82,9 @@ public class iTween : MonoBehaviour
         if (t >= 1f) { enabled = false; Destroy(this); }
     }
 
+    /// <summary>A tween stops when its object is made inactive.</summary>
+    void OnDisable() { enabled = false; Destroy(this); }
+
     static float Bounce(float t)
     {
         if (t < 1f / 2.75f) return 7.5625f * t * t;
