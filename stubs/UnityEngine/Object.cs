@@ -25,16 +25,16 @@ namespace UnityEngine
         public override bool Equals(object other) { return ReferenceEquals(this, other); }
         public override int GetHashCode() { return id; }
 
-        /// <summary>Clones the whole hierarchy of original (a GameObject or a component's object)
-        /// with its components' field values; the clone is a root at position.</summary>
+        /// <summary>Clones the whole hierarchy of original (a GameObject) with its components' field
+        /// values; the clone is a root at position.</summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject source = original is Component c ? c.gameObject : (GameObject)(Object)original;
+            var source = (GameObject)(Object)original;
             GameObject copy = source.Clone(null);
             copy.name = source.name + "(Clone)";
             copy.transform.localPosition = position;
             if (copy.activeSelf) World.Activate(copy);
-            return original is Component ? (T)(Object)copy.GetComponent(original.GetType()) : (T)(Object)copy;
+            return (T)(Object)copy;
         }
 
         public static void Destroy(Object obj, float t = 0f)
