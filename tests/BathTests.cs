@@ -201,9 +201,7 @@ public class BathTests : Scene
         SuaTam gel = Brush<SuaTam>(out Dragable1 drag);
         (gel.drag1, gel.vetSuaTam, gel.banTayNext, gel.banTayChiTan, gel.effect) = (drag, Spots(3), Hands(3), Hidden("next"), effect);
         GameObject body = Target("body", 3f, 0f, "SuaTam");
-        Begin();
-        Host.Press(At(drag));
-        Host.Move(At(body.transform));
+        Hold(drag.gameObject, 3f, 0f);
         Host.Run(0.3f);
         Assert.True(Alpha(gel.vetSuaTam[0]) >= 1f && On(gel.banTayNext[1]) && drag.banTayNext == gel.banTayNext[1]);
         Host.Run(0.5f);
@@ -232,9 +230,7 @@ public class BathTests : Scene
         KemDuong cream = Brush<KemDuong>(out Dragable1 drag);
         (cream.drag1, cream.vetSuaTam, cream.banTayNext, cream.banTayChiTan, cream.effect) = (drag, Spots(4), Hands(4), Hidden("next"), effect);
         GameObject body = Target("body", 3f, 0f, "SuaTam");
-        Begin();
-        Host.Press(At(drag));
-        Host.Move(At(body.transform));
+        Hold(drag.gameObject, 3f, 0f);
         Host.Run(0.3f);
         Assert.True(On(cream.banTayNext[1]) && !Cheered("CuoiTuoi"));
         Host.Run(0.7f);

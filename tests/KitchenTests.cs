@@ -286,9 +286,7 @@ public class KitchenTests : Scene
         (syrup.drag1, syrup.effect, syrup.nuocsiro, syrup.actionNext) = (bottle, effect, Go("syrup"), Hidden("next"));
         syrup.nuocsiro.AddComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
         GameObject glass = Target("glass", 3f, 0f, "Bat");
-        Begin();
-        Host.Press(At(bottle));
-        Host.Move(At(glass.transform));
+        Hold(bottle.gameObject, 3f, 0f);
         Host.Run(1f);
         Assert.InRange(Alpha(syrup.nuocsiro), 0.3f, 0.7f);
         Host.Run(1.1f);

@@ -132,11 +132,17 @@ public abstract class Scene
     /// <summary>Presses on from, moves the pointer to (x, y), holds it there for hold seconds, releases.</summary>
     protected void Drag(GameObject from, float x, float y, float hold = 0.04f)
     {
+        Hold(from, x, y);
+        Host.Run(hold);
+        Host.Release();
+    }
+
+    /// <summary>Presses on from and moves the pointer to (x, y), still holding it.</summary>
+    protected void Hold(GameObject from, float x, float y)
+    {
         Begin();
         Host.Press(from.transform.position);
         Host.Move(new Vector3(x, y, 0f));
-        Host.Run(hold);
-        Host.Release();
     }
 
     protected void Drag(GameObject from, GameObject to, float hold = 0.04f) { Drag(from, to.transform.position.x, to.transform.position.y, hold); }

@@ -141,9 +141,7 @@ public class SharedPartsTests : Scene
     public void Dragable1MovesACopyAndBringsItBack()
     {
         Dragable1 drag = MakeCream();
-        Begin();
-        Host.Press(drag.transform.position);
-        Host.Move(new Vector3(2f, 1f, 0f));
+        Hold(drag.gameObject, 2f, 1f);
         Assert.False(drag.GetComponent<SpriteRenderer>().enabled);
         Assert.Equal(new Vector3(2f, 1f, 0f), drag.gameObjectMove.transform.position);
         Assert.Equal(new Vector3(-3f, 0f, 0f), drag.transform.position);
@@ -158,9 +156,7 @@ public class SharedPartsTests : Scene
     public void Dragable1EndsForGoodOnceAStepClearsCheck2()
     {
         Dragable1 drag = MakeCream();
-        Begin();
-        Host.Press(drag.transform.position);
-        Host.Move(new Vector3(2f, 1f, 0f));
+        Hold(drag.gameObject, 2f, 1f);
         drag.check2 = false;
         Run(0.6f);
         Host.Release();
@@ -189,9 +185,7 @@ public class SharedPartsTests : Scene
     {
         GameObject item = Item("item", -3f, 0f);
         Dragable2 drag = item.AddComponent<Dragable2>();
-        Begin();
-        Host.Press(item.transform.position);
-        Host.Move(new Vector3(1f, 2f, 0f));
+        Hold(item, 1f, 2f);
         Assert.Equal(new Vector3(1f, 2f, 0f), item.transform.position);
         Assert.False(On(item.transform.GetChild(0).gameObject));
         Host.Release();

@@ -13,7 +13,6 @@ namespace UnityEngine
         float angle;
 
         public Transform parent { get { return parentTransform; } }
-        public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
 
         public Vector3 position
@@ -22,8 +21,6 @@ namespace UnityEngine
             set { localPosition = parent == null ? value : parent.InverseTransformPoint(value); }
         }
 
-        /// <summary>The z angle as set, unnormalised, so that a tween can turn past 360.</summary>
-        internal float rawAngle { get { return angle; } set { angle = value; } }
         internal float worldAngle { get { return parent == null ? angle : angle + parent.worldAngle; } }
 
         public Vector3 localEulerAngles { get { return new Vector3(0f, 0f, Normalize(angle)); } set { angle = value.z; } }
