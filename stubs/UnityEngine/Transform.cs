@@ -10,7 +10,7 @@ namespace UnityEngine
         internal List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
         public Vector3 localScale = new Vector3(1f, 1f, 1f);
-        float angle;
+        float angle; // the z angle as set, unnormalised, so that a tween can turn past 360
 
         public Transform parent { get { return parentTransform; } }
         public Transform GetChild(int index) { return children[index]; }
