@@ -212,8 +212,8 @@ public class KitchenTests : Scene
     public void KnifeCutsTheStrawberry()
     {
         GameObject group = Go("knifeGroup");
-        Dao knife = Item("knife", -3f, 0f, parent: group, active: false).AddComponent<Dao>();
         Dragable1 icon = Item("knifeIcon", -3f, 0f).AddComponent<Dragable1>();
+        Dao knife = Item("knife", -3f, 0f, parent: group, active: false).AddComponent<Dao>();
         icon.gameObjectMove = knife.gameObject;
         icon.banTayNext = Hidden("hand");
         (knife.drag1, knife.dauTayBo, knife.dao) = (icon, Hidden("cut"), Hidden("dao"));

@@ -16,7 +16,9 @@ namespace UnityEngine
     {
         readonly IEnumerator routine;
         object waitingFor;
-        double resumeAt;
+        static long yields;
+        internal double resumeAt;
+        internal long yieldOrder;
         long yieldFrame;
         internal bool stopped;
 
@@ -37,6 +39,7 @@ namespace UnityEngine
             if (!routine.MoveNext()) { stopped = true; owner.coroutines.Remove(this); return; }
             waitingFor = routine.Current;
             yieldFrame = World.frame;
+            yieldOrder = ++yields;
             resumeAt = World.time + (waitingFor is WaitForSeconds w ? w.seconds : 0f);
         }
     }

@@ -76,13 +76,14 @@ namespace UnityEngine
             MonoBehaviour[] scripts = World.behaviours.OfType<MonoBehaviour>().ToArray();
             foreach (MonoBehaviour b in scripts)
                 if (b.started && World.Running(b)) b.Send("Update");
+            // Due coroutines resume across all scripts by resume time, then by when they yielded.
+            var dueRoutines = scripts.SelectMany(b => b.coroutines.Where(co => !co.stopped && co.Due).Select(co => (b, co)))
+                .OrderBy(p => p.co.resumeAt).ThenBy(p => p.co.yieldOrder).ToList();
+            foreach (var (b, co) in dueRoutines)
+                if (!co.stopped) co.Step(b);
             foreach (MonoBehaviour b in scripts)
-            {
-                foreach (Coroutine co in b.coroutines.ToArray())
-                    if (!co.stopped && co.Due) co.Step(b);
                 foreach (World.Invocation call in b.invocations.ToArray())
                     if (!b.destroyed && call.Due) call.Run();
-            }
 
             var due = World.destroyQueue.Where(d => d.due <= World.time + 1e-6).ToList();
             World.destroyQueue.RemoveAll(due.Contains);
