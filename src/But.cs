@@ -190,6 +190,7 @@ public class But : MonoBehaviour
 		}));
 		this.text4.SetActive(true);
 		yield return new WaitForSeconds(3f);
+		AudioManager.audioManager.StopSingle(this.audioClip);
 
 		// The effect is placed at a fixed world point and removed after 5 s, independently of this
 		// object.

@@ -30,9 +30,9 @@ public class DapMatNa : MonoBehaviour {
 			color.a += 0.01f;
 			matNa.GetComponent<SpriteRenderer>().color = color;
 			AudioManager.audioManager.PlaySingle(audioClip,true);
-			// The threshold keeps being met on later steps while the tool still overlaps, so this
-			// block can run more than once.
-			if(color.a >= 1f)
+			// drag1.check2 is cleared here, so later steps while the tool still overlaps don't run
+			// this block again.
+			if(color.a >= 1f && drag1.check2)
 			{
 				drag1.check2 = false;
 				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;

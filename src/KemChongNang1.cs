@@ -27,9 +27,8 @@ public class KemChongNang1 : MonoBehaviour
             temp.a += 0.02f;
             col.gameObject.transform.GetChild(1).GetComponent<SpriteRenderer>().color = temp;
             AudioManager.audioManager.PlaySingle(audioClip, true);
-            // Stays true on every later step once alpha reaches 1, so the effect and Invoke can
-            // repeat while contact lasts.
-            if (temp.a >= 1)
+            // drag1.check2 is cleared here, so the effect and Invoke run once while contact lasts.
+            if (temp.a >= 1 && drag1.check2)
             {
                 GameObject effectClone;
                 effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;

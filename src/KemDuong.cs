@@ -34,7 +34,7 @@ public class KemDuong : MonoBehaviour {
 			vetSuaTam[dem].GetComponent<SpriteRenderer>().color = color;
 			AudioManager.audioManager.PlaySingle(audioClip,true);
 
-			if(color.a >= 1f )
+			if(color.a >= 1f && drag1.check2)
 			{
 				// Spots 0 to 2 advance the hint; index 3 is the last, so vetSuaTam and banTayNext
 				// need at least 4 entries.

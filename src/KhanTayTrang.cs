@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Towel that wipes off a mask tagged "MatNa" by lowering its alpha per contact.
+/// Towel that wipes off a mask tagged "MatNa" by lowering its alpha while in contact.
 /// </summary>
 public class KhanTayTrang : MonoBehaviour {
 
@@ -21,13 +21,13 @@ public class KhanTayTrang : MonoBehaviour {
 	}
 
 
-	void OnTriggerEnter2D(Collider2D col)
+	void OnTriggerStay2D(Collider2D col)
 	{
 		if (col.gameObject.tag == "MatNa")
 		{
 			var a = col.gameObject.GetComponent<SpriteRenderer>().color;
-			// Each new contact removes 0.005 alpha, so a fully opaque mask needs 200 entries to
-			// clear.
+			// Each physics step in contact removes 0.005 alpha, so a fully opaque mask clears in
+			// about 200 steps.
 			a.a -= 0.005f;
 			col.gameObject.GetComponent<SpriteRenderer>().color = a;
 

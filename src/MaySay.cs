@@ -41,8 +41,8 @@ public class MaySay : MonoBehaviour {
 			nuoc.SetActive(false);
 
 			// Reaching full alpha disables the drag and hides the hint hand; the Invoke then shows
-			// the next hint.
-			if (a.a >= 1)
+			// the next hint. drag1.check2 keeps this to once.
+			if (a.a >= 1 && drag1.check2)
 			{
 				drag1.check2 = false;
 				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;

@@ -25,7 +25,8 @@ public class MiengTanMat : MonoBehaviour {
 
 	void OnTriggerStay2D(Collider2D col)
 	{
-		if(col.gameObject.tag == "CheckKemDuong")
+		// drag1.check2 is cleared when the step ends, so later steps while overlapping do nothing.
+		if(col.gameObject.tag == "CheckKemDuong" && drag1.check2)
 		{
 			for(int i = 0; i < vetSuaTam.Length; i++)
 			{
@@ -35,8 +36,7 @@ public class MiengTanMat : MonoBehaviour {
 				vetSuaTam[i].GetComponent<SpriteRenderer>().color = color;
 				AudioManager.audioManager.PlaySingle(audioClip,true);
 
-				// The first spot reaching zero ends the step; later steps can match again while
-				// overlapping.
+				// The first spot reaching zero ends the step.
 				if(color.a <= 0f)
 				{
 					drag1.check2 = false;

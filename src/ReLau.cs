@@ -41,6 +41,7 @@ public class ReLau : MonoBehaviour
             effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
             Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
             col.gameObject.transform.GetChild(0).gameObject.SetActive(false);
+            col.enabled = false;
             // dem runs 0 to 5, so listBanTayNext needs 6 entries; the sixth stain cleared ends the
             // task.
             if (dem < 5)

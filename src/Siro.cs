@@ -34,7 +34,7 @@ public class Siro : MonoBehaviour
             // Alpha grows by 0.01 per step, so filling from 0 takes about 100 physics steps.
             alpha.a += 0.01F;
             nuocsiro.GetComponent<SpriteRenderer>().color = alpha;
-            if (alpha.a >= 1)
+            if (alpha.a >= 1 && drag1.check2)
             {
                 GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("VoTay");
                 drag1.check2 = false;

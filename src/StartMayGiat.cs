@@ -27,7 +27,11 @@ public class StartMayGiat : MonoBehaviour {
 
 	void OnMouseDown()
 	{
-		StartCoroutine(DelayTime());
+		if (check)
+		{
+			check = false;
+			StartCoroutine(DelayTime());
+		}
 	}
 
 	IEnumerator DelayTime()

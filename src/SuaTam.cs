@@ -34,7 +34,7 @@ public class SuaTam : MonoBehaviour {
 			vetSuaTam[dem].GetComponent<SpriteRenderer>().color = color;
 			AudioManager.audioManager.PlaySingle(audioClip,true);
 		
-			if(color.a >= 1f )
+			if(color.a >= 1f && drag1.check2)
 			{
 				// dem 0 and 1 advance; at 2 the step finishes, so both arrays need 3 entries.
 				if( dem < 2)

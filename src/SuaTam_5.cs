@@ -31,9 +31,8 @@ public class SuaTam_5 : MonoBehaviour
 
             AudioManager.audioManager.PlaySingle(audioClip,true);
 
-            // The collider is not disabled here, so while the overlap lasts this block can fire
-            // again on every step and queue repeated Invoke calls.
-            if (color.a >= 1f)
+            // drag1.check2 is cleared here, so this block runs once while the overlap lasts.
+            if (color.a >= 1f && drag1.check2)
             {
                 drag1.check2 = false;
                 GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;

@@ -28,10 +28,9 @@ public class VoiHS_6 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Enter fires once per overlap, so each mark gains only 0.005 alpha per new contact and needs
-	/// 200 entries to reach 1.
+	/// Each physics step over a mark adds 0.005 alpha, so a mark fills in about 200 steps.
 	/// </summary>
-	void OnTriggerEnter2D(Collider2D col)
+	void OnTriggerStay2D(Collider2D col)
 	{
 		if (col.gameObject.tag == "VetNuoc")
 		{
@@ -43,8 +42,7 @@ public class VoiHS_6 : MonoBehaviour {
 				GetComponent<Dragable2>().check2 = false;
 				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
 				Destroy(effectClone, 5);
-				// Disabling the mark's collider stops further entries, so completion runs once per
-				// mark.
+				// Disabling the mark's collider ends the contact, so completion runs once per mark.
 				col.gameObject.GetComponent<CircleCollider2D>().enabled = false;
 				GetComponent<Dragable2>().banTayNext.SetActive(false);
 				StartCoroutine(DelayTime());

@@ -29,8 +29,8 @@ public class VoiHs_1 : MonoBehaviour {
 			Color color = matNa.GetComponent<SpriteRenderer>().color;
 			color.a -= 0.01f;
 			matNa.GetComponent<SpriteRenderer>().color = color;
-			// Still true while overlapping afterwards, so the finish block can repeat.
-			if(color.a <= 0)
+			// drag1.check2 is cleared here, so the finish block runs once while overlapping.
+			if(color.a <= 0 && drag1.check2)
 			{
 				drag1.check2 = false;
 				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;

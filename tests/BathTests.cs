@@ -158,20 +158,16 @@ public class BathTests : Scene
     }
 
     [Fact]
-    public void ShowerFillsAMarkOnEachEntry()
+    public void ShowerFillsAMarkWhileHeld()
     {
         VoiHS_6 shower = Tool<VoiHS_6>();
         GameObject water = Hidden("water", shower.gameObject);
         (shower.effect, shower.actionNext) = (effect, Hidden("next"));
         GameObject mark = Target("mark", 3f, 0f, "VetNuoc");
-        SetAlpha(mark, 0.992f);
-        Drag(shower.gameObject, mark);
-        Run(0.6f);
-        Assert.True(Alpha(mark) < 1f && shower.GetComponent<Dragable2>().check2);
-        Host.Press(At(shower));
+        SetAlpha(mark, 0f);
+        Hold(shower.gameObject, 3f, 0f);
+        Host.Run(4.1f);
         Assert.True(On(water));
-        Host.Move(At(mark.transform));
-        Host.Run(0.04f);
         Host.Release();
         Assert.False(On(water) || mark.GetComponent<CircleCollider2D>().enabled);
         Run(1f);
@@ -198,6 +194,7 @@ public class BathTests : Scene
     [Fact]
     public void GelFillsThreeSpotsInTurn()
     {
+        Host.frameTime = 0.16f;
         SuaTam gel = Brush<SuaTam>(out Dragable1 drag);
         (gel.drag1, gel.vetSuaTam, gel.banTayNext, gel.banTayChiTan, gel.effect) = (drag, Spots(3), Hands(3), Hidden("next"), effect);
         GameObject body = Target("body", 3f, 0f, "SuaTam");
@@ -206,7 +203,7 @@ public class BathTests : Scene
         Assert.True(Alpha(gel.vetSuaTam[0]) >= 1f && On(gel.banTayNext[1]) && drag.banTayNext == gel.banTayNext[1]);
         Host.Run(0.5f);
         Host.Release();
-        Assert.True(Cheered("CuoiTuoi") && Alpha(gel.vetSuaTam[2]) >= 1f);
+        Assert.True(Cheered("CuoiTuoi") && Alpha(gel.vetSuaTam[2]) >= 1f && Sparkles() == 1);
         Run(2f);
         Assert.True(On(gel.banTayChiTan));
     }
@@ -214,12 +211,13 @@ public class BathTests : Scene
     [Fact]
     public void GelFillsTheBody()
     {
+        Host.frameTime = 0.16f;
         SuaTam_5 gel = Brush<SuaTam_5>(out Dragable1 drag);
         (gel.drag1, gel.effect, gel.banTayNext) = (drag, effect, Hidden("next"));
         GameObject body = Target("body", 3f, 0f, "SuaTam");
         SetAlpha(body, 0.95f);
         Drag(drag.gameObject, body, 0.3f);
-        Assert.True(Alpha(body) >= 1f && !drag.check2 && Sparkled());
+        Assert.True(Alpha(body) >= 1f && !drag.check2 && Sparkles() == 1);
         Run(1f);
         Assert.True(On(gel.banTayNext));
     }
@@ -227,6 +225,7 @@ public class BathTests : Scene
     [Fact]
     public void CreamFillsFourSpotsInTurn()
     {
+        Host.frameTime = 0.16f;
         KemDuong cream = Brush<KemDuong>(out Dragable1 drag);
         (cream.drag1, cream.vetSuaTam, cream.banTayNext, cream.banTayChiTan, cream.effect) = (drag, Spots(4), Hands(4), Hidden("next"), effect);
         GameObject body = Target("body", 3f, 0f, "SuaTam");
@@ -235,7 +234,7 @@ public class BathTests : Scene
         Assert.True(On(cream.banTayNext[1]) && !Cheered("CuoiTuoi"));
         Host.Run(0.7f);
         Host.Release();
-        Assert.True(Cheered("CuoiTuoi") && Alpha(cream.vetSuaTam[3]) >= 1f);
+        Assert.True(Cheered("CuoiTuoi") && Alpha(cream.vetSuaTam[3]) >= 1f && Sparkles() == 1);
         Run(2f);
         Assert.True(On(cream.banTayChiTan));
     }
@@ -305,11 +304,12 @@ public class BathTests : Scene
     [Fact]
     public void SpongeFadesEverySpotUntilOneIsClear()
     {
+        Host.frameTime = 0.16f;
         MiengTanMat sponge = Brush<MiengTanMat>(out Dragable1 drag);
         (sponge.drag1, sponge.vetSuaTam, sponge.banTayChiTan, sponge.effect) = (drag, Spots(2, 1f), Hidden("next"), effect);
         SetAlpha(sponge.vetSuaTam[1], 0.02f);
         Drag(drag.gameObject, Target("face", 3f, 0f, "CheckKemDuong"), 0.1f);
-        Assert.True(Cheered("CuoiTuoi") && !drag.check2 && Alpha(sponge.vetSuaTam[1]) <= 0f);
+        Assert.True(Cheered("CuoiTuoi") && !drag.check2 && Alpha(sponge.vetSuaTam[1]) <= 0f && Sparkles() == 1);
         Near(0.98f, Alpha(sponge.vetSuaTam[0]));
         Run(2f);
         Assert.True(On(sponge.banTayChiTan));
@@ -369,12 +369,13 @@ public class BathTests : Scene
     [Fact]
     public void SunscreenCoversTheBody()
     {
+        Host.frameTime = 0.16f;
         KemChongNang1 cream = Brush<KemChongNang1>(out Dragable1 drag);
         (cream.drag1, cream.effect, cream.banTayNext) = (drag, effect, Hidden("next"));
         GameObject body = Target("body", 3f, 0f, "Nguoi");
         SetAlpha(Go("cover", body), 0.9f);
         Drag(drag.gameObject, body, 0.3f);
-        Assert.True(Alpha(body.transform.GetChild(1).gameObject) >= 1f && !drag.check2);
+        Assert.True(Alpha(body.transform.GetChild(1).gameObject) >= 1f && !drag.check2 && Sparkles() == 1);
         Run(1f);
         Assert.True(On(cream.banTayNext));
     }

@@ -9,11 +9,14 @@ public class CleaningTests : Scene
     {
         ReLau rag = Tool<ReLau>();
         (rag.listBanTayNext, rag.actionNext, rag.effect) = (Hands(6), Hidden("next"), effect);
-        for (int i = 0; i < 6; i++) SetAlpha(Target("stain", 3f, 0f, "VetBan"), i == 0 ? 0.02f : 0.01f);
+        for (int i = 0; i < 6; i++) SetAlpha(Target("stain", 3f, i == 5 ? 3f : 0f, "VetBan"), i == 0 ? 0.02f : 0.01f);
+        Drag(rag.gameObject, 3f, 0f);
+        Run(0.6f);
+        Assert.True(On(rag.listBanTayNext[3]) && rag.GetComponent<Dragable2>().check2);
         Drag(rag.gameObject, 3f, 0f);
         Run(0.6f);
         Assert.True(On(rag.listBanTayNext[4]) && rag.GetComponent<Dragable2>().check2);
-        Drag(rag.gameObject, 3f, 0f);
+        Drag(rag.gameObject, 3f, 3f);
         Run(1f);
         Assert.Equal(new Vector3(-3.65f, -4.14f, 0f), At(rag));
         Assert.True(On(rag.actionNext));

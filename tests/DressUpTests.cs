@@ -163,7 +163,7 @@ public class DressUpTests : Scene
     {
         But pen = Go("pen").AddComponent<But>();
         Go("nib", pen.gameObject).AddComponent<Animator>();
-        (pen.text, pen.text1, pen.text2, pen.text3, pen.text4, pen.actionNext, pen.effect) = (Hidden("t0"), Hidden("t1"), Hidden("t2"), Hidden("t3"), Hidden("t4"), Hidden("next"), effect);
+        (pen.text, pen.text1, pen.text2, pen.text3, pen.text4, pen.actionNext, pen.effect, pen.audioClip) = (Hidden("t0"), Hidden("t1"), Hidden("t2"), Hidden("t3"), Hidden("t4"), Hidden("next"), effect, Clip("pen"));
         Run(2.1f);
         Assert.True(On(pen.text) && !On(pen.text1) && audio.effectSource.loop);
         Run(16f);
@@ -171,7 +171,7 @@ public class DressUpTests : Scene
         Run(3.3f);
         Assert.True(Sparkled() && !On(pen.actionNext));
         Run(0.5f);
-        Assert.True(On(pen.actionNext) && pen == null);
+        Assert.True(On(pen.actionNext) && pen == null && !audio.effectSource.isPlaying);
     }
 
     [Fact]

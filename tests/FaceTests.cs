@@ -7,10 +7,11 @@ public class FaceTests : Scene
     [Fact]
     public void MaskIsPaintedOn()
     {
+        Host.frameTime = 0.16f;
         DapMatNa brush = Brush<DapMatNa>(out Dragable1 drag);
         (brush.matNa, brush.drag1, brush.effect, brush.banTayNext) = (Spots(1, 0.9f)[0], drag, effect, Hidden("next"));
         Drag(drag.gameObject, Target("face", 3f, 0f, "MatNa"), 0.3f);
-        Assert.True(Alpha(brush.matNa) >= 1f && Cheered("CuoiTuoi") && !drag.check2);
+        Assert.True(Alpha(brush.matNa) >= 1f && Cheered("CuoiTuoi") && !drag.check2 && Sparkles() == 1);
         Run(1f);
         Assert.True(On(brush.banTayNext));
     }
@@ -18,25 +19,22 @@ public class FaceTests : Scene
     [Fact]
     public void MaskIsRinsedOff()
     {
+        Host.frameTime = 0.16f;
         VoiHs_1 water = Brush<VoiHs_1>(out Dragable1 drag);
         (water.matNa, water.drag1, water.effect, water.banTayNext) = (Spots(1, 0.05f)[0], drag, effect, Hidden("next"));
         Drag(drag.gameObject, Target("face", 3f, 0f, "MatNa"), 0.2f);
-        Assert.True(Alpha(water.matNa) <= 0f && Cheered("CuoiTuoi") && !drag.check2);
+        Assert.True(Alpha(water.matNa) <= 0f && Cheered("CuoiTuoi") && !drag.check2 && Sparkles() == 1);
         Run(1f);
         Assert.True(On(water.banTayNext));
     }
 
     [Fact]
-    public void CleansingTowelWipesOnEachEntry()
+    public void CleansingTowelWipesTheMaskWhileHeld()
     {
         KhanTayTrang towel = Tool<KhanTayTrang>();
         (towel.effect, towel.actionNext, towel.btnChupAnh) = (effect, Hidden("next"), Hidden("photo"));
         GameObject mask = Target("mask", 3f, 0f, "MatNa");
-        SetAlpha(mask, 0.008f);
-        Drag(towel.gameObject, mask);
-        Run(0.6f);
-        Assert.True(Alpha(mask) > 0f && mask.GetComponent<CircleCollider2D>().enabled);
-        Drag(towel.gameObject, mask);
+        Drag(towel.gameObject, mask, 4.1f);
         Assert.True(Sparkled() && !mask.GetComponent<CircleCollider2D>().enabled);
         Run(1f);
         Near(-6.26f, At(towel).x);
@@ -112,10 +110,11 @@ public class FaceTests : Scene
     [Fact]
     public void DryerFadesInTheDryHair()
     {
+        Host.frameTime = 0.16f;
         MaySay dryer = Brush<MaySay>(out Dragable1 drag);
         (dryer.tocRoi, dryer.tocThuong, dryer.drag1, dryer.effect, dryer.nuoc, dryer.banTayNext) = (Spots(1, 0.95f)[0], Spots(1, 1f)[0], drag, effect, Go("wet"), Hidden("next"));
         Drag(drag.gameObject, Target("hair", 3f, 0f, "Toc"), 0.3f);
-        Assert.True(Alpha(dryer.tocRoi) >= 1f && Alpha(dryer.tocThuong) < 0.96f && !On(dryer.nuoc) && !drag.check2);
+        Assert.True(Alpha(dryer.tocRoi) >= 1f && Alpha(dryer.tocThuong) < 0.96f && !On(dryer.nuoc) && !drag.check2 && Sparkles() == 1);
         Run(1f);
         Assert.True(On(dryer.banTayNext));
     }

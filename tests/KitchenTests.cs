@@ -279,6 +279,7 @@ public class KitchenTests : Scene
     [Fact]
     public void SyrupFillsTheGlassWhileHeldOverIt()
     {
+        Host.frameTime = 0.16f;
         Dragable1 bottle = Item("bottle", -3f, 0f).AddComponent<Dragable1>();
         bottle.gameObjectMove = Item("pouring", -3f, 0f, active: false);
         bottle.banTayNext = Hidden("hand");
@@ -291,7 +292,7 @@ public class KitchenTests : Scene
         Assert.InRange(Alpha(syrup.nuocsiro), 0.3f, 0.7f);
         Host.Run(1.1f);
         Host.Release();
-        Assert.True(Alpha(syrup.nuocsiro) >= 1f && Cheered("VoTay") && Sparkled() && !bottle.check2);
+        Assert.True(Alpha(syrup.nuocsiro) >= 1f && Cheered("VoTay") && Sparkles() == 1 && !bottle.check2);
         Run(1f);
         Assert.True(On(syrup.actionNext));
     }

@@ -102,11 +102,12 @@ public class LaundryTests : Scene
     public void StartButtonFillsSpinsAndDrains()
     {
         StartMayGiat start = Item("start", 0f, 2f).AddComponent<StartMayGiat>();
-        (start.groupAo, start.actionNext, start.nuoc) = (Go("clothes"), Hidden("next"), Go("water"));
+        (start.groupAo, start.actionNext, start.nuoc, start.audioClip) = (Go("clothes"), Hidden("next"), Go("water"), Clip("click"));
         Animator water = start.nuoc.AddComponent<Animator>();
         Click(start.gameObject);
         Run(0.5f);
-        Assert.True(water.GetBool("XaNuoc"));
+        Click(start.gameObject);
+        Assert.True(water.GetBool("XaNuoc") && audio.effectSource.clip != start.audioClip);
         Run(4.5f);
         Assert.InRange(start.groupAo.transform.eulerAngles.z, 1f, 359f);
         Run(3.9f);

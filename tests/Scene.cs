@@ -151,6 +151,9 @@ public abstract class Scene
     protected static bool On(GameObject go) { return go.activeSelf; }
     protected bool Cheered(string trigger) { return hero.GetBool(trigger); }
     protected static bool Sparkled() { return GameObject.Find("effect(Clone)") != null; }
+    /// <summary>How many sparkles there are; counting renames them. Tests that count run 0.16 s frames
+    /// (eight physics steps a frame, as on a slow device), so a step that ends mid-frame is seen to end once.</summary>
+    protected static int Sparkles() { int n = 0; for (GameObject go; (go = GameObject.Find("effect(Clone)")) != null; n++) go.name = "counted"; return n; }
     protected static float Alpha(GameObject go) { return go.GetComponent<SpriteRenderer>().color.a; }
     protected static void SetAlpha(GameObject go, float a) { (go.GetComponent<SpriteRenderer>() ?? go.AddComponent<SpriteRenderer>()).color = new Color(1f, 1f, 1f, a); }
     protected static void Near(float expected, float actual) { Assert.InRange(actual, expected - 0.01f, expected + 0.01f); }

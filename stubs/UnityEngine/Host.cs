@@ -31,7 +31,7 @@ namespace UnityEngine
 
         public static void Release() { World.releasePending = true; Frame(); }
 
-        /// <summary>Clears the world between runs: every object, the time, the mouse and PlayerPrefs.</summary>
+        /// <summary>Clears the world between runs: every object, the time and frame time, the mouse and PlayerPrefs.</summary>
         public static void Reset()
         {
             foreach (GameObject root in World.roots.ToArray()) World.DestroyNow(root);
@@ -40,6 +40,7 @@ namespace UnityEngine
             World.kept.Clear();
             World.contacts.Clear();
             World.time = World.physicsTime = 0;
+            frameTime = 0.02f;
             World.frame = 0;
             World.mouseDownFrame = -1;
             World.pressPending = World.releasePending = false;
