@@ -23,9 +23,9 @@ public class KemDuong5 : MonoBehaviour
     }
 
     /// <summary>
-    /// Each trigger entry adds 0.01 alpha, so going from zero to full takes about 100 entries.
+    /// Each physics step in contact adds 0.01 alpha, so going from zero to full takes about 100 steps.
     /// </summary>
-    void OnTriggerEnter2D(Collider2D col)
+    void OnTriggerStay2D(Collider2D col)
     {
         if (col.gameObject.tag == "KemDuong")
         {
@@ -35,7 +35,7 @@ public class KemDuong5 : MonoBehaviour
 
             AudioManager.audioManager.PlaySingle(audioClip, true);
 
-            // The collider is disabled at full alpha so that later entries can't start DelayTime
+            // The collider is disabled at full alpha so that later steps can't start DelayTime
             // again.
             if (color.a >= 1f)
             {
@@ -56,7 +56,7 @@ public class KemDuong5 : MonoBehaviour
     IEnumerator DelayTime(Collider2D col)
     {
         yield return new WaitForSeconds(0.5f);
-        iTween.MoveTo(transform.gameObject, iTween.Hash("position", new Vector3(-6, transform.position.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+        iTween.MoveTo(transform.gameObject, iTween.Hash("position", new Vector3(-6, transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
         yield return new WaitForSeconds(0.5f);
 
         col.gameObject.GetComponent<Animator>().enabled = true;

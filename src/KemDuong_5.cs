@@ -47,7 +47,7 @@ public class KemDuong_5 : MonoBehaviour
                 // bar is optional here; when it is null the slide-away is simply skipped.
                 if(bar != null)
                 {
-                    iTween.MoveTo(bar, iTween.Hash("position", new Vector3(-6, bar.transform.position.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+                    iTween.MoveTo(bar, iTween.Hash("position", new Vector3(-6, bar.transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
                 }
                 Invoke("ActionNext", 1f);
             }

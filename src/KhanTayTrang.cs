@@ -49,7 +49,7 @@ public class KhanTayTrang : MonoBehaviour {
 
 	IEnumerator DelayTime()
 	{
-		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (-6.26f, transform.position.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (-6.26f, transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
 		yield return new WaitForSeconds(1);
 		// Shows the photo button together with the next step.
 		btnChupAnh.SetActive(true);

@@ -68,7 +68,7 @@ public class Mat : MonoBehaviour {
 		// After the hat, the first character slides to local x = 6 and the second appears once the
 		// 0.5 s move ends.
 		yield return new WaitForSeconds(1f);
-		iTween.MoveTo (nv1, iTween.Hash ("position", new Vector3 (6, nv1.transform.position.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+		iTween.MoveTo (nv1, iTween.Hash ("position", new Vector3 (6, nv1.transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
 		yield return new WaitForSeconds(0.5f);
 		nv2.SetActive(true);
 	}

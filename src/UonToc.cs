@@ -45,7 +45,7 @@ public class UonToc : MonoBehaviour {
         // The curl reveal waits a fixed 20 s, regardless of how long the animator takes.
         yield return new WaitForSeconds(20f);
 
-        GetComponent<Animator>().enabled = true;
+        GetComponent<Animator>().enabled = false;
 
 		GameObject effectClone = Instantiate(effect, new Vector3(0f, 0f), Quaternion.identity) as GameObject;
 		Destroy(effectClone, 5);

@@ -55,7 +55,7 @@ public class VoiHS_6 : MonoBehaviour {
 	IEnumerator DelayTime()
 	{
 		// Slides the tool off to x = -6.26 in local space, keeping its height.
-		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (-6.26f, transform.position.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (-6.26f, transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
 		yield return new WaitForSeconds(1);
 		actionNext.SetActive(true);
 	}

@@ -58,7 +58,7 @@ public class VoiHs_61 : MonoBehaviour {
 		GetComponent<Dragable2>().banTayNext.SetActive(false);
 		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
 		Destroy(effectClone, 5);
-		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (-6.26f, transform.position.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (-6.26f, transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
 		yield return new WaitForSeconds(1);
 		actionNext.SetActive(true);
 	}

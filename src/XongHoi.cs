@@ -34,14 +34,15 @@ public class XongHoi : MonoBehaviour
 
     void OnMouseDown()
     {
-        // Each click starts a new coroutine; nothing here blocks a second click while one is
-        // running.
+        // DelayTime hides child 0, so Update turns the collider off and a second click can't
+        // start another run.
         StartCoroutine(DelayTime());
     }
 
     IEnumerator DelayTime()
     {
         GetComponent<Animator>().enabled = true;
+        transform.GetChild(0).gameObject.SetActive(false);
 
         // The animator runs for the full ten seconds before the step closes.
         yield return new WaitForSeconds(10f);

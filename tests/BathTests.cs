@@ -240,16 +240,16 @@ public class BathTests : Scene
     }
 
     [Fact]
-    public void CreamSpotFillsOnEntryThenAnimates()
+    public void CreamSpotFillsWhileHeldThenAnimates()
     {
         KemDuong5 cream = Tool<KemDuong5>();
         (cream.effect, cream.effect1, cream.actionNext, cream.bar) = (effect, Go("glow"), Hidden("next"), Go("bar"));
         GameObject fill = Go("fill", cream.bar);
         GameObject spot = Target("spot", 3f, 0f, "KemDuong");
-        SetAlpha(spot, 0.995f);
+        SetAlpha(spot, 0.9f);
         Animator animator = spot.AddComponent<Animator>();
         animator.enabled = false;
-        Drag(cream.gameObject, spot);
+        Drag(cream.gameObject, spot, 0.3f);
         Assert.True(Sparkled() && !spot.GetComponent<CircleCollider2D>().enabled);
         Run(1f);
         Assert.True(animator.enabled);
