@@ -36,8 +36,10 @@ public class LayMun : MonoBehaviour {
 			if(color.a <= 0)
 			{
 				AudioManager.audioManager.PlaySingle(audioClip,false);
-				// Destroying the faded pimple stops further stay events for it.
+				// Destroying the faded pimple stops further stay events for it; Destroy waits for the
+				// frame's end, so its collider is turned off for the physics steps left in this frame.
 				Destroy(col.gameObject);
+				col.enabled = false;
 				// Pimples 1 to 4 each reveal the next marker in listChiMun, which needs 4 entries;
 				// the fifth ends the step.
 				if(dem < 4)

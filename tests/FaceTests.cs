@@ -44,13 +44,15 @@ public class FaceTests : Scene
     [Fact]
     public void PimplesFadeAndTheFifthEndsTheStep()
     {
+        Host.frameTime = 0.16f;
         LayMun tool = Brush<LayMun>(out Dragable1 drag);
         (tool.listChiMun, tool.drag2, tool.tiaLongMay, tool.effect) = (Hands(4), drag, Hidden("tweezers"), effect);
         for (int i = 0; i < 5; i++) SetAlpha(Target("pimple", 3f, 0f, "Mun"), 0.04f);
         Drag(drag.gameObject, 3f, 0f, 0.1f);
         Assert.True(GameObject.Find("pimple") == null && On(tool.listChiMun[2]) && drag.banTayNext == tool.listChiMun[3]);
+        Host.frameTime = 0.02f;
         Run(0.5f);
-        Assert.True(Cheered("CuoiTuoi") && !drag.check2 && !On(tool.tiaLongMay));
+        Assert.True(Cheered("CuoiTuoi") && !drag.check2 && !On(tool.tiaLongMay) && Sparkles() == 1);
         Run(1f);
         Assert.True(On(tool.tiaLongMay));
     }
