@@ -42,7 +42,7 @@ public class BanTay : MonoBehaviour
             {
                 drag2.check2 = false;
                 drag2.banTayNext.SetActive(false);
-                GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                 Destroy(a, 5f);
                 StartCoroutine(DelayTime());
             }

@@ -41,7 +41,7 @@ public class BatKem : MonoBehaviour {
         // dem picks the hint in banTayNext and must stay below its length; it starts at 0.
         banTayNext[dem].SetActive(true);
         transform.GetChild(0).gameObject.SetActive(false);
-        vienKem = Instantiate(vienKemPre, transform.position, Quaternion.identity) as GameObject;
+        vienKem = Instantiate(vienKemPre, transform.position, Quaternion.identity);
 
     }
 

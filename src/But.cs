@@ -194,7 +194,7 @@ public class But : MonoBehaviour
 
 		// The effect is placed at a fixed world point and removed after 5 s, independently of this
 		// object.
-		GameObject effectClone = (GameObject)UnityEngine.Object.Instantiate(this.effect, new Vector3(1.18f, 0.16f), Quaternion.identity);
+		GameObject effectClone = UnityEngine.Object.Instantiate(this.effect, new Vector3(1.18f, 0.16f), Quaternion.identity);
 		UnityEngine.Object.Destroy(effectClone, 5f);
 		yield return new WaitForSeconds(0.5f);
 

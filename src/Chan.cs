@@ -39,7 +39,7 @@ public class Chan : MonoBehaviour {
 		col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
 		transform.GetChild(0).gameObject.SetActive(false);
 
-		GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity);
 		Destroy(effectClone, 5);
 
 		// The next step appears 0.5 s after the shoe is shown.

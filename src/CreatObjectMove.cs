@@ -45,7 +45,7 @@ public class CreatObjectMove : MonoBehaviour {
 		// dem must stay below banTayNext.Length, or this index throws.
 		banTayNext[dem].SetActive(true);
 		transform.GetChild(0).gameObject.SetActive(false);
-		objectInstance = Instantiate(objectPrefab, transform.position, Quaternion.identity) as GameObject;
+		objectInstance = Instantiate(objectPrefab, transform.position, Quaternion.identity);
 	}
 	void OnMouseUp()
 	{

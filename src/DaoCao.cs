@@ -52,7 +52,7 @@ public class DaoCao : MonoBehaviour
         
         drag2.check2 = false;
         drag2.banTayNext.SetActive(false);
-        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
         Destroy(effectClone, 5f);
         // The parent slides to x = -6 in local space and keeps its y, which moves the tool off
         // screen.

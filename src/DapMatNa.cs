@@ -35,7 +35,7 @@ public class DapMatNa : MonoBehaviour {
 			if(color.a >= 1f && drag1.check2)
 			{
 				drag1.check2 = false;
-				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 				Destroy (effectClone, 5f);
 				GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 				Invoke("ActionNext",1f);

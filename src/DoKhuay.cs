@@ -53,7 +53,7 @@ public class DoKhuay : MonoBehaviour {
 
         honHop.SetActive(false);
 
-        GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
         // The sparkle appears at the pot's position and is removed after 5 s.
         Destroy(effectClone, 5);
 

@@ -53,7 +53,7 @@ public class DuaChuot : MonoBehaviour {
 		dongHo.SetActive(false);
 		Destroy(duaChuotMat);
 		GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
-		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 		Destroy (effectClone, 5f);
 		// finishJob appears 3 seconds after the smile, 13 seconds after the second eye.
 		Invoke("ActionNext1",3f);

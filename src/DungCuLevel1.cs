@@ -37,7 +37,7 @@ public class DungCuLevel1 : MonoBehaviour
 		col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
 		base.transform.GetComponent<SpriteRenderer>().enabled = false;
 		base.transform.GetComponent<Dragable>().check2 = false;
-		GameObject effectClone = (GameObject)UnityEngine.Object.Instantiate(this.effect, col.gameObject.transform.position, Quaternion.identity);
+		GameObject effectClone = UnityEngine.Object.Instantiate(this.effect, col.gameObject.transform.position, Quaternion.identity);
 		UnityEngine.Object.Destroy(effectClone, 5f);
 		GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("VoTay");
 		yield return new WaitForSeconds(0.5f);

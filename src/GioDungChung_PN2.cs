@@ -33,7 +33,7 @@ public class GioDungChung_PN2 : MonoBehaviour
         col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
         col.gameObject.transform.GetChild(1).gameObject.SetActive(false);
         GameObject effectClone;
-        effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+        effectClone = Instantiate(effect, transform.position, Quaternion.identity);
         Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
         yield return new WaitForSeconds(0.5f);
         // dem runs 1 to 6; listBanTayNext needs indices up to 5 and the sixth item sends gio off

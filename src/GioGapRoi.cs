@@ -32,7 +32,7 @@ public class GioGapRoi : MonoBehaviour
         col.gameObject.GetComponent<Dragable2>().check2 = false;
         col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
         GameObject effectClone;
-        effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+        effectClone = Instantiate(effect, transform.position, Quaternion.identity);
         Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
         yield return new WaitForSeconds(0.5f);
         // Six items fill the basket; then panel1 is shown and bar is destroyed.

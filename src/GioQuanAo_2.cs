@@ -34,7 +34,7 @@ public class GioQuanAo_2 : MonoBehaviour
         col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
         transform.GetChild(dem).gameObject.SetActive(true);
         GameObject effectClone;
-        effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+        effectClone = Instantiate(effect, transform.position, Quaternion.identity);
         Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
         yield return new WaitForSeconds(0.5f);
         // dem takes 1 then 2, so two items finish the basket and listBanTayNext[1] is the only

@@ -47,7 +47,7 @@ public class GroupAoTrang : MonoBehaviour {
 		col.gameObject.GetComponent<Dragable2>().check2 = false;
 		col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
 		//Ngoi sao phat sang
-		GameObject effectClone = Instantiate (effect, transform.position, Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate (effect, transform.position, Quaternion.identity);
 		Destroy (effectClone, 5f);
 
 		yield return new WaitForSeconds(0.5f);

@@ -35,7 +35,7 @@ public class HopNo : MonoBehaviour
         iTween.ScaleTo(bar, iTween.Hash("scale", new Vector3(0f, 0f), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
         yield return new WaitForSeconds(0.5f);
 
-        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
         Destroy(effectClone, 5f);
         
         // The bar's parent is hidden only after the 0.5-second shrink has finished.

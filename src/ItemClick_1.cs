@@ -198,7 +198,7 @@ public class ItemClick_1 : MonoBehaviour
 		// then.
 		AudioManager.audioManager.StopSingle(this.audioClip1);
 		this.keoCat.SetActive(false);
-		GameObject effectClone = (GameObject)UnityEngine.Object.Instantiate(this.effect, this.listVienHoaVan[id].transform.position, Quaternion.identity);
+		GameObject effectClone = UnityEngine.Object.Instantiate(this.effect, this.listVienHoaVan[id].transform.position, Quaternion.identity);
 		UnityEngine.Object.Destroy(effectClone, 5f);
 		yield return new WaitForSeconds(0.5f);
 
@@ -211,7 +211,7 @@ public class ItemClick_1 : MonoBehaviour
 	/// </summary>
 	private IEnumerator MoveClickItem(int id, GameObject[] listItem, GameObject[] listItemMove)
 	{
-		GameObject iTem = (GameObject)UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
+		GameObject iTem = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
 		iTween.MoveTo(iTem, iTween.Hash(new object[]
 		{
 			"position",
@@ -232,7 +232,7 @@ public class ItemClick_1 : MonoBehaviour
 			if (id == i)
 			{
 				listItem[i].SetActive(true);
-				GameObject effectClone = (GameObject)UnityEngine.Object.Instantiate(this.effect, listItem[id].transform.position, Quaternion.identity);
+				GameObject effectClone = UnityEngine.Object.Instantiate(this.effect, listItem[id].transform.position, Quaternion.identity);
 				UnityEngine.Object.Destroy(effectClone, 5f);
 				yield return new WaitForSeconds(1f);
 
@@ -248,7 +248,7 @@ public class ItemClick_1 : MonoBehaviour
 
 	private IEnumerator MoveClickItem1(int id, GameObject[] listItem, GameObject[] listItemMove)
 	{
-		GameObject iTem = (GameObject)UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
+		GameObject iTem = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
 		iTween.MoveTo(iTem, iTween.Hash(new object[]
 		{
 			"position",
@@ -269,7 +269,7 @@ public class ItemClick_1 : MonoBehaviour
 			if (id == i)
 			{
 				listItem[i].SetActive(true);
-				GameObject effectClone = (GameObject)UnityEngine.Object.Instantiate(this.effect, listItem[id].transform.position, Quaternion.identity);
+				GameObject effectClone = UnityEngine.Object.Instantiate(this.effect, listItem[id].transform.position, Quaternion.identity);
 				UnityEngine.Object.Destroy(effectClone, 5f);
 				yield return new WaitForSeconds(1f);
 

@@ -38,7 +38,7 @@ public class ItemPhao : MonoBehaviour
     IEnumerator DelayTime(Collider2D col)
     {
         GameObject effectClone;
-        effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+        effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
         Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
         yield return new WaitForSeconds(0.5f);
         if (type == Type.type1)

@@ -31,7 +31,7 @@ public class KemChongNang1 : MonoBehaviour
             if (temp.a >= 1 && drag1.check2)
             {
                 GameObject effectClone;
-                effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+                effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
                 Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
                 drag1.check2 = false;
                 Invoke("ActionNext", 1);

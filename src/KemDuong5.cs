@@ -41,7 +41,7 @@ public class KemDuong5 : MonoBehaviour
             {
                 transform.GetComponent<Dragable2>().check2 = false;
                 transform.GetComponent<Dragable2>().banTayNext.SetActive(false);
-                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                 Destroy(effectClone, 5f);
                 col.gameObject.GetComponent<CircleCollider2D>().enabled = false;
                 StartCoroutine(DelayTime(col));
@@ -63,7 +63,7 @@ public class KemDuong5 : MonoBehaviour
 
         yield return new WaitForSeconds(2f);
 
-        GameObject effectClone = Instantiate(effect1, new Vector3(0, 0), Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect1, new Vector3(0, 0), Quaternion.identity);
         Destroy(effectClone, 5f);
 
         yield return new WaitForSeconds(0.5f);

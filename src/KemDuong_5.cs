@@ -38,7 +38,7 @@ public class KemDuong_5 : MonoBehaviour
             if (color.a >= 1f)
             {
                 drag1.check2 = false;
-                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                 Destroy(effectClone, 5f);
                 col.gameObject.GetComponent<CircleCollider2D>().enabled = false;
 

@@ -35,7 +35,7 @@ public class Keo_6 : MonoBehaviour
             if (time <= 0f)
             {
                 // The lock spawns half a unit to the left of the scissors.
-                GameObject effectClone = Instantiate(lonTocPrefab, new Vector2(transform.position.x - 0.5f, transform.position.y), Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(lonTocPrefab, new Vector2(transform.position.x - 0.5f, transform.position.y), Quaternion.identity);
                 Destroy(effectClone, 5f);
 
                 dem++;
@@ -47,7 +47,7 @@ public class Keo_6 : MonoBehaviour
                 {
                     drag1.check2 = false;
                     drag1.banTayNext.SetActive(false);
-                    GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                    GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                     Destroy(a, 5f);
                     Invoke("ActionNext", 1f);
                 }

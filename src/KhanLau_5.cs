@@ -39,7 +39,7 @@ public class KhanLau_5 : MonoBehaviour
             if (color.a <= 0f)
             {
                 drag1.check2 = false;
-                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                 Destroy(effectClone, 5f);
                 col.gameObject.GetComponent<CircleCollider2D>().enabled = false;
 

@@ -37,7 +37,7 @@ public class KhanTam : MonoBehaviour {
 		col.gameObject.transform.GetChild(1).gameObject.SetActive(true);
 		col.gameObject.transform.GetChild(0).gameObject.SetActive(false);
 		//Ngoi sao phat sang
-		GameObject effectClone = Instantiate (effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate (effect, col.gameObject.transform.position, Quaternion.identity);
 		Destroy (effectClone, 5f);
 		yield return new WaitForSeconds(0.5f);
 		// With check set, actionNext shows for 4 seconds and is then replaced by actionNext1;

@@ -37,7 +37,7 @@ public class KhanTayTrang : MonoBehaviour {
 			if (a.a <= 0)
 			{
 				GetComponent<Dragable2>().check2 = false;
-				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 				Destroy(effectClone, 5);
 				col.gameObject.GetComponent<CircleCollider2D>().enabled = false;
 				GetComponent<Dragable2>().banTayNext.SetActive(false);

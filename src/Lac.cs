@@ -33,7 +33,7 @@ public class Lac : MonoBehaviour {
             // Only the sprite is hidden; the shaker object stays.
             transform.GetComponent<SpriteRenderer>().enabled = false;
 
-            GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+            GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
             Destroy(effectClone, 5);
             GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 

@@ -60,7 +60,7 @@ public class LayMun : MonoBehaviour {
 	IEnumerator DelayTime()
 	{
 		yield return new WaitForSeconds(0.5f);
-		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 		Destroy (effectClone, 5f);
 		GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 		drag2.check2 = false;

@@ -71,7 +71,7 @@ public class LoadRemotePolicy : MonoBehaviour
 
 		if (www.error == null)
 		{
-			this.StringDataJson = www.text.ToString();
+			this.StringDataJson = www.text;
 			this.ParseDataServerEnd(this.StringDataJson);
 		}
 	}
@@ -118,7 +118,7 @@ public class LoadRemotePolicy : MonoBehaviour
 
 		if (www.error == null)
 		{
-			this.StringDataJson = www.text.ToString();
+			this.StringDataJson = www.text;
 			this.ParseDataServer(this.StringDataJson);
 		}
 	}

@@ -29,7 +29,7 @@ public class LongMay : MonoBehaviour {
 		if(col.gameObject.tag == "LongMay")
 		{
 			AudioManager.audioManager.PlaySingle(audioClip,false);
-			GameObject longMayRungClone =  Instantiate (longMayRung, col.gameObject.transform.position,Quaternion.identity) as GameObject;
+			GameObject longMayRungClone =  Instantiate (longMayRung, col.gameObject.transform.position,Quaternion.identity);
 			Destroy (longMayRungClone, 5f);
 			Destroy(col.gameObject);
 			dem ++;
@@ -47,7 +47,7 @@ public class LongMay : MonoBehaviour {
 		// Hides whatever hint the drag tool currently points to.
 		drag2.banTayNext.SetActive(false);
 		drag2.check2 = false;
-		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 		Destroy (effectClone, 5f);
 		GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 		// Invoke is used because the coroutine's own wait ends before ActionNext runs.

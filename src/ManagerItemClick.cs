@@ -51,7 +51,7 @@ public class ManagerItemClick : MonoBehaviour {
 			}
 		}
 		// The sparkle plays at the world origin whatever was picked and is removed after 5 s.
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 
@@ -73,7 +73,7 @@ public class ManagerItemClick : MonoBehaviour {
 				listLongMay[n].SetActive(false);
 			}
 		}
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 
@@ -95,7 +95,7 @@ public class ManagerItemClick : MonoBehaviour {
 				listLongMi[n].SetActive(false);
 			}
 		}
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 
@@ -117,7 +117,7 @@ public class ManagerItemClick : MonoBehaviour {
 				listHoaTai[n].SetActive(false);
 			}
 		}
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 
@@ -140,7 +140,7 @@ public class ManagerItemClick : MonoBehaviour {
 				listPhanMa[n].SetActive(false);
 			}
 		}
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 
@@ -163,7 +163,7 @@ public class ManagerItemClick : MonoBehaviour {
 				listSonMoi[n].SetActive(false);
 			}
 		}
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 
@@ -186,7 +186,7 @@ public class ManagerItemClick : MonoBehaviour {
 				listPhanMat[n].SetActive(false);
 			}
 		}
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 
@@ -209,7 +209,7 @@ public class ManagerItemClick : MonoBehaviour {
 				listHoaTiet[n].SetActive(false);
 			}
 		}
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 	}
 }

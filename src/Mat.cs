@@ -47,7 +47,7 @@ public class Mat : MonoBehaviour {
 		// Hiding the hint child stops ScaleKhungNghi-style prompts from staying on screen.
 		transform.GetChild(0).gameObject.SetActive(false);
 
-		GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity);
 		Destroy(effectClone, 5);
 
 		yield return new WaitForSeconds(0.5f);
@@ -62,7 +62,7 @@ public class Mat : MonoBehaviour {
 		col.gameObject.GetComponent<SpriteRenderer>().enabled = false;
 		transform.GetChild(0).gameObject.SetActive(false);
 		
-		GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity);
 		Destroy(effectClone, 5);
 		
 		// After the hat, the first character slides to local x = 6 and the second appears once the

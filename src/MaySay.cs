@@ -45,7 +45,7 @@ public class MaySay : MonoBehaviour {
 			if (a.a >= 1 && drag1.check2)
 			{
 				drag1.check2 = false;
-				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 				Destroy(effectClone, 5);
 				drag1.banTayNext.SetActive(false);
 				Invoke("ActionNext", 1);

@@ -33,7 +33,7 @@ public class MiengBotBien : MonoBehaviour {
 			if(dem == 160)
 			{
 				drag1.check2 = false;
-				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 				Destroy (effectClone, 5f);
 				GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 				// The next hint appears 2 seconds after the smile.

@@ -40,7 +40,7 @@ public class MiengTanMat : MonoBehaviour {
 				if(color.a <= 0f)
 				{
 					drag1.check2 = false;
-					GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+					GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 					Destroy (effectClone, 5f);
 					GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 					Invoke("BanTayDelay",2f);

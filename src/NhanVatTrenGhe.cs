@@ -32,7 +32,7 @@ public class NhanVatTrenGhe : MonoBehaviour
         if (temp.a <= 0 && check)
         {
             GameObject effectClone;
-            effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+            effectClone = Instantiate(effect, transform.position, Quaternion.identity);
             Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
             // Enables dragging of the parent only after this step is done.
             transform.parent.GetComponent<CircleCollider2D>().enabled = true;

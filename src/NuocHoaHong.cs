@@ -40,7 +40,7 @@ public class NuocHoaHong : MonoBehaviour {
 
 		yield return new WaitForSeconds(10);
 
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 
 		actionNext.SetActive(true);

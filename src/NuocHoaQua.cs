@@ -49,7 +49,7 @@ public class NuocHoaQua : MonoBehaviour {
         // end of frame, so the position is still valid here.
         Destroy(col.gameObject);
 
-        GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
         Destroy(effectClone, 5);
 
         actionNext.SetActive(true);

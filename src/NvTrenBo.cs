@@ -26,7 +26,7 @@ public class NvTrenBo : MonoBehaviour
             col.gameObject.transform.GetChild(1).gameObject.SetActive(true);
             actionNext.SetActive(true);
             GameObject effectClone;
-            effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+            effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
             Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
             // The effect is created first because this object is destroyed in the same frame.
             Destroy(gameObject);

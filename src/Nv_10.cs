@@ -25,7 +25,7 @@ public class Nv_10 : MonoBehaviour
             col.gameObject.transform.GetChild(1).gameObject.SetActive(true);
             col.gameObject.transform.GetChild(0).gameObject.SetActive(false);
             GameObject effectClone;
-            effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+            effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
             Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
             actionNext.SetActive(true);
         }

@@ -33,7 +33,7 @@ public class O : MonoBehaviour
         GetComponent<Dragable2>().check2 = false;
         GetComponent<SpriteRenderer>().enabled = false;
         GameObject effectClone;
-        effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+        effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
         Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
         yield return new WaitForSeconds(0.5f);
         actionNext.SetActive(true);

@@ -30,7 +30,7 @@ public class Phao : MonoBehaviour
         col.gameObject.GetComponent<Dragable2>().check2 = false;
         transform.GetChild(0).gameObject.SetActive(false);
         GameObject effectClone;
-        effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+        effectClone = Instantiate(effect, transform.position, Quaternion.identity);
         Destroy(effectClone, 5);
         yield return new WaitForSeconds(0.5f);
         actionNext.SetActive(true);

@@ -76,7 +76,7 @@ public class PhongBi : MonoBehaviour
 		}));
 		yield return new WaitForSeconds(0.5f);
 
-		GameObject effectClone = (GameObject)UnityEngine.Object.Instantiate(this.effect, col.gameObject.transform.position, Quaternion.identity);
+		GameObject effectClone = UnityEngine.Object.Instantiate(this.effect, col.gameObject.transform.position, Quaternion.identity);
 		UnityEngine.Object.Destroy(effectClone, 5f);
 		yield return new WaitForSeconds(1f);
 

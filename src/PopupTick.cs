@@ -31,7 +31,7 @@ public class PopupTick : MonoBehaviour
 		obj.SetActive(true);
 		// Only the last tick's delay reaches 0.5*(Length-1), so only that coroutine shows the
 		// panel and hides the parent.
-		if (time >= 0.5f * (float)(this.tick.Length - 1))
+		if (time >= 0.5f * (this.tick.Length - 1))
 		{
 			yield return new WaitForSeconds(1f);
 

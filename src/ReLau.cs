@@ -38,7 +38,7 @@ public class ReLau : MonoBehaviour
         if (temp.a <= 0)
         {
             GameObject effectClone;
-            effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+            effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
             Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
             col.gameObject.transform.GetChild(0).gameObject.SetActive(false);
             col.enabled = false;

@@ -39,7 +39,7 @@ public class Siro : MonoBehaviour
                 GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("VoTay");
                 drag1.check2 = false;
                 drag1.banTayNext.SetActive(false);
-                GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
                 Destroy(effectClone, 5F);
                 Invoke("ActionNext", 1.0F);
             }

@@ -48,7 +48,7 @@ public class SuaTam : MonoBehaviour {
 				}
 				else
 				{
-					GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+					GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 					Destroy (effectClone, 5f);
 					drag1.check2 = false;
 					GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");

@@ -35,7 +35,7 @@ public class SuaTam_5 : MonoBehaviour
             if (color.a >= 1f && drag1.check2)
             {
                 drag1.check2 = false;
-                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                 Destroy(effectClone, 5f);
 
                 Invoke("ActionNext", 1f);

@@ -52,7 +52,7 @@ public class Than : MonoBehaviour {
 			// dem is increased before the yield, so a second drop during the wait moves on to the
 			// next stage rather than repeating this one.
 			dem++;
-			GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+			GameObject effectClone = Instantiate(effect, transform.position, Quaternion.identity);
 			Destroy(effectClone, 5);
 			yield return new WaitForSeconds(0.5f);
 			popUp1.SetActive(true);
@@ -63,7 +63,7 @@ public class Than : MonoBehaviour {
 			aoKhongMac2.SetActive(true);
 			aoKhongMac1.SetActive(false);
 			dem++;
-			GameObject effectClone1 = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+			GameObject effectClone1 = Instantiate(effect, transform.position, Quaternion.identity);
 			Destroy(effectClone1, 5);
 			yield return new WaitForSeconds(0.5f);
 			popUp2.SetActive(true);
@@ -74,7 +74,7 @@ public class Than : MonoBehaviour {
 			aoMac.SetActive(true);
 			aoKhongMac2.SetActive(false);
 			dem++;
-			GameObject effectClone2 = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+			GameObject effectClone2 = Instantiate(effect, transform.position, Quaternion.identity);
 			Destroy(effectClone2, 5);
 			// Advances the shared hint index in CreatObjectMove only after the final stage.
 			CreatObjectMove.dem++;

@@ -70,7 +70,7 @@ public class ThungRac : MonoBehaviour
     IEnumerator DelayTime1(Collider2D col)
     {
         GameObject effectClone;
-        effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+        effectClone = Instantiate(effect, transform.position, Quaternion.identity);
         Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
         // Stops further dragging so the item cannot be pulled back out while it animates into the
         // bin.

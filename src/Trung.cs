@@ -35,7 +35,7 @@ public class Trung : MonoBehaviour
     {
         this.transform.GetComponent<Dragable2>().check2 = false;
         this.transform.GetComponent<SpriteRenderer>().enabled = false;
-        GameObject effectClone2 = Instantiate(quaTrung, new Vector3(-1.35F, -0.46F), Quaternion.identity) as GameObject;
+        GameObject effectClone2 = Instantiate(quaTrung, new Vector3(-1.35F, -0.46F), Quaternion.identity);
         yield return new WaitForSeconds(1.0F);
         Destroy(effectClone2);
         trungTrongBat.SetActive(true);

@@ -47,7 +47,7 @@ public class UonToc : MonoBehaviour {
 
         GetComponent<Animator>().enabled = false;
 
-		GameObject effectClone = Instantiate(effect, new Vector3(0f, 0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f, 0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 		tocUon.SetActive(true);
 		tocThuong.SetActive(false);

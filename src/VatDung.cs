@@ -53,7 +53,7 @@ public class VatDung : MonoBehaviour {
 
         yield return new WaitForSeconds(0.5f);
 
-        GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
         // The sparkle clone removes itself after 5 s, so repeated drops do not pile up clones.
         Destroy(effectClone, 5);
 

@@ -52,7 +52,7 @@ public class VienDa : MonoBehaviour
     {
         if(type == Type.Nomarl)
         {
-            GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity) as GameObject;
+            GameObject effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);
             Destroy(effectClone, 5f);
 
             yield return new WaitForSeconds(0.5f);
@@ -73,7 +73,7 @@ public class VienDa : MonoBehaviour
             kemDuong.SetActive(false);
             vienDaTrenLung.SetActive(false);
 
-            GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+            GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
             Destroy(effectClone, 5f);
             yield return new WaitForSeconds(0.5f);
             banTayNext.SetActive(true);

@@ -46,7 +46,7 @@ public class VoiHS : MonoBehaviour {
 	public void DelayTime()
 	{
 		drag1.check2 = false;
-		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 		Destroy (effectClone, 5f);
 		GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 		Invoke("BanTayDelay",2f);

@@ -40,7 +40,7 @@ public class VoiHS_2 : MonoBehaviour
                 // completion runs once.
                 transform.GetComponent<CircleCollider2D>().enabled = false;
                 transform.GetChild(0).gameObject.SetActive(false);
-                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                 Destroy(effectClone, 5f);
                 StartCoroutine(DelayTime());
             }

@@ -40,7 +40,7 @@ public class VoiHS_5 : MonoBehaviour
             if (color.a >= 1f)
             {
                 drag1.check2 = false;
-                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
                 Destroy(effectClone, 5f);
                 col.gameObject.GetComponent<CircleCollider2D>().enabled = false;
 
@@ -72,7 +72,7 @@ public class VoiHS_5 : MonoBehaviour
     public void DelayTime()
     {
         drag1.check2 = false;
-        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
         Destroy(effectClone, 5f);
 
         Invoke("BanTayDelay", 2f);

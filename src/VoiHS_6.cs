@@ -40,7 +40,7 @@ public class VoiHS_6 : MonoBehaviour {
 			if (a.a >= 1)
 			{
 				GetComponent<Dragable2>().check2 = false;
-				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 				Destroy(effectClone, 5);
 				// Disabling the mark's collider ends the contact, so completion runs once per mark.
 				col.gameObject.GetComponent<CircleCollider2D>().enabled = false;

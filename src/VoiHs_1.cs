@@ -33,7 +33,7 @@ public class VoiHs_1 : MonoBehaviour {
 			if(color.a <= 0 && drag1.check2)
 			{
 				drag1.check2 = false;
-				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity) as GameObject;
+				GameObject effectClone = Instantiate (effect, new Vector3(0,0), Quaternion.identity);
 				Destroy (effectClone, 5f);
 				GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
 				Invoke("ActionNext",1f);

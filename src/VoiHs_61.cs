@@ -56,7 +56,7 @@ public class VoiHs_61 : MonoBehaviour {
 		yield return new WaitForSeconds(5);
 		GetComponent<Dragable2>().check2 = false;
 		GetComponent<Dragable2>().banTayNext.SetActive(false);
-		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity) as GameObject;
+		GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
 		Destroy(effectClone, 5);
 		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (-6.26f, transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
 		yield return new WaitForSeconds(1);

@@ -38,7 +38,7 @@ public class Vot : MonoBehaviour
         if (dem >= 5)
         {
             GameObject effectClone;
-            effectClone = Instantiate(effect, transform.position, Quaternion.identity) as GameObject;
+            effectClone = Instantiate(effect, transform.position, Quaternion.identity);
             Destroy(effectClone, 5);	//5 là biến thời gian bạn muốn nhé
             banTayChiHo.SetActive(false);
             vot.GetComponent<Dragable2>().check2 = false;

@@ -48,7 +48,7 @@ public class XongHoi : MonoBehaviour
         yield return new WaitForSeconds(10f);
         transform.GetChild(1).gameObject.SetActive(false);
         GetComponent<Animator>().enabled = false;
-        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity) as GameObject;
+        GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
         Destroy(effectClone, 5f);
 
         GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("CuoiTuoi");
