@@ -42,8 +42,8 @@ public class BanTay : MonoBehaviour
             {
                 drag2.check2 = false;
                 drag2.banTayNext.SetActive(false);
-                GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
-                Destroy(a, 5f);
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
+                Destroy(effectClone, 5f);
                 StartCoroutine(DelayTime());
             }
         }

@@ -65,9 +65,9 @@ public class BatKem : MonoBehaviour {
     {
         // z of 10 places the scoop 10 units in front of the main camera when converting to world
         // space.
-        Vector3 obj1Position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10);
-        Vector3 vienkemroithuaango = Camera.main.ScreenToWorldPoint(obj1Position);
-        vienKem.transform.position = vienkemroithuaango;
+        Vector3 mousePos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10);
+        Vector3 pos = Camera.main.ScreenToWorldPoint(mousePos);
+        vienKem.transform.position = pos;
     }
 
 }

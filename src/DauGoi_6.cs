@@ -38,8 +38,8 @@ public class DauGoi_6 : MonoBehaviour
             {
                 drag1.check2 = false;
                 drag1.banTayNext.SetActive(false);
-                GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
-                Destroy(a, 5f);
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
+                Destroy(effectClone, 5f);
                 Invoke("ActionNext", 1f);
             }
         }

@@ -211,8 +211,8 @@ public class ItemClick_1 : MonoBehaviour
 	/// </summary>
 	private IEnumerator MoveClickItem(int id, GameObject[] listItem, GameObject[] listItemMove)
 	{
-		GameObject iTem = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
-		iTween.MoveTo(iTem, iTween.Hash(new object[]
+		GameObject item = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
+		iTween.MoveTo(item, iTween.Hash(new object[]
 		{
 			"position",
 			listItem[id].transform.position,
@@ -224,7 +224,7 @@ public class ItemClick_1 : MonoBehaviour
 		UnityEngine.Object.Destroy(this.BarItem);
 		yield return new WaitForSeconds(1f);
 
-		UnityEngine.Object.Destroy(iTem);
+		UnityEngine.Object.Destroy(item);
 		// Shows only the chosen item and hides the rest. The yield inside the loop delays hiding
 		// later items by 1 s after the choice.
 		for (int i = 0; i < listItem.Length; i++)
@@ -248,8 +248,8 @@ public class ItemClick_1 : MonoBehaviour
 
 	private IEnumerator MoveClickItem1(int id, GameObject[] listItem, GameObject[] listItemMove)
 	{
-		GameObject iTem = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
-		iTween.MoveTo(iTem, iTween.Hash(new object[]
+		GameObject item = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
+		iTween.MoveTo(item, iTween.Hash(new object[]
 		{
 			"position",
 			listItem[id].transform.position,
@@ -263,7 +263,7 @@ public class ItemClick_1 : MonoBehaviour
 		UnityEngine.Object.Destroy(this.ItemRuyBang);
 		yield return new WaitForSeconds(1f);
 
-		UnityEngine.Object.Destroy(iTem);
+		UnityEngine.Object.Destroy(item);
 		for (int i = 0; i < listItem.Length; i++)
 		{
 			if (id == i)

@@ -23,12 +23,12 @@ public class KemChongNang1 : MonoBehaviour
     {
         if (col.gameObject.tag == "Nguoi")
         {
-            Color temp = col.gameObject.transform.GetChild(1).GetComponent<SpriteRenderer>().color;
-            temp.a += 0.02f;
-            col.gameObject.transform.GetChild(1).GetComponent<SpriteRenderer>().color = temp;
+            Color color = col.gameObject.transform.GetChild(1).GetComponent<SpriteRenderer>().color;
+            color.a += 0.02f;
+            col.gameObject.transform.GetChild(1).GetComponent<SpriteRenderer>().color = color;
             AudioManager.audioManager.PlaySingle(audioClip, true);
             // drag1.check2 is cleared here, so the effect and Invoke run once while contact lasts.
-            if (temp.a >= 1 && drag1.check2)
+            if (color.a >= 1 && drag1.check2)
             {
                 GameObject effectClone;
                 effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);

@@ -39,8 +39,8 @@ public class KeoXit : MonoBehaviour
             {
                 drag1.check2 = false;
                 drag1.banTayNext.SetActive(false);
-                GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
-                Destroy(a, 5f);
+                GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
+                Destroy(effectClone, 5f);
                 StartCoroutine(DelayTime());
             }
         }

@@ -35,8 +35,8 @@ public class Keo_6 : MonoBehaviour
             if (time <= 0f)
             {
                 // The lock spawns half a unit to the left of the scissors.
-                GameObject effectClone = Instantiate(lonTocPrefab, new Vector2(transform.position.x - 0.5f, transform.position.y), Quaternion.identity);
-                Destroy(effectClone, 5f);
+                GameObject lonTocClone = Instantiate(lonTocPrefab, new Vector2(transform.position.x - 0.5f, transform.position.y), Quaternion.identity);
+                Destroy(lonTocClone, 5f);
 
                 dem++;
                 time = 0.5f;
@@ -47,8 +47,8 @@ public class Keo_6 : MonoBehaviour
                 {
                     drag1.check2 = false;
                     drag1.banTayNext.SetActive(false);
-                    GameObject a = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
-                    Destroy(a, 5f);
+                    GameObject effectClone = Instantiate(effect, new Vector3(0, 0), Quaternion.identity);
+                    Destroy(effectClone, 5f);
                     Invoke("ActionNext", 1f);
                 }
             }

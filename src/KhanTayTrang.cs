@@ -25,16 +25,16 @@ public class KhanTayTrang : MonoBehaviour {
 	{
 		if (col.gameObject.tag == "MatNa")
 		{
-			var a = col.gameObject.GetComponent<SpriteRenderer>().color;
+			Color color = col.gameObject.GetComponent<SpriteRenderer>().color;
 			// Each physics step in contact removes 0.005 alpha, so a fully opaque mask clears in
 			// about 200 steps.
-			a.a -= 0.005f;
-			col.gameObject.GetComponent<SpriteRenderer>().color = a;
+			color.a -= 0.005f;
+			col.gameObject.GetComponent<SpriteRenderer>().color = color;
 
 			AudioManager.audioManager.PlaySingle(audioClip, true);
 
 			// At zero alpha the mask collider is disabled, so this block runs once.
-			if (a.a <= 0)
+			if (color.a <= 0)
 			{
 				GetComponent<Dragable2>().check2 = false;
 				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);

@@ -28,21 +28,21 @@ public class MaySay : MonoBehaviour {
 		if (col.gameObject.tag == "Toc")
 		{
 			AudioManager.audioManager.PlaySingle(audioClip, true);
-			var a = tocRoi.GetComponent<SpriteRenderer>().color;
+			Color tocRoiColor = tocRoi.GetComponent<SpriteRenderer>().color;
 			// Alpha rises 0.005 per physics step, so going from 0 to 1 takes about 200 steps of
 			// overlap.
-			a.a += 0.005f;
-			tocRoi.GetComponent<SpriteRenderer>().color = a;
+			tocRoiColor.a += 0.005f;
+			tocRoi.GetComponent<SpriteRenderer>().color = tocRoiColor;
 
-			var b = tocThuong.GetComponent<SpriteRenderer>().color;
-			b.a -= 0.005f;
-			tocThuong.GetComponent<SpriteRenderer>().color = b;
+			Color tocThuongColor = tocThuong.GetComponent<SpriteRenderer>().color;
+			tocThuongColor.a -= 0.005f;
+			tocThuong.GetComponent<SpriteRenderer>().color = tocThuongColor;
 
 			nuoc.SetActive(false);
 
 			// Reaching full alpha disables the drag and hides the hint hand; the Invoke then shows
 			// the next hint. drag1.check2 keeps this to once.
-			if (a.a >= 1 && drag1.check2)
+			if (tocRoiColor.a >= 1 && drag1.check2)
 			{
 				drag1.check2 = false;
 				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);

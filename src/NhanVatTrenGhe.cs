@@ -23,13 +23,13 @@ public class NhanVatTrenGhe : MonoBehaviour
     void OnMouseDrag()
     {
         transform.GetChild(0).gameObject.SetActive(false);
-        Color temp = transform.GetChild(1).GetComponent<SpriteRenderer>().color;
-        temp.a -= 0.02f;
-        transform.GetChild(1).GetComponent<SpriteRenderer>().color = temp;
+        Color color = transform.GetChild(1).GetComponent<SpriteRenderer>().color;
+        color.a -= 0.02f;
+        transform.GetChild(1).GetComponent<SpriteRenderer>().color = color;
         AudioManager.audioManager.PlaySingle(audioClip, true);
         // check makes the completion run only once even though alpha keeps dropping below 0 on
         // later drags.
-        if (temp.a <= 0 && check)
+        if (color.a <= 0 && check)
         {
             GameObject effectClone;
             effectClone = Instantiate(effect, transform.position, Quaternion.identity);

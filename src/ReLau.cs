@@ -31,11 +31,11 @@ public class ReLau : MonoBehaviour
     /// </summary>
     IEnumerator DelayTime(Collider2D col)
     {
-        Color temp = col.gameObject.GetComponent<SpriteRenderer>().color;
-        temp.a -= 0.01f;
-        col.gameObject.GetComponent<SpriteRenderer>().color = temp;
+        Color color = col.gameObject.GetComponent<SpriteRenderer>().color;
+        color.a -= 0.01f;
+        col.gameObject.GetComponent<SpriteRenderer>().color = color;
         AudioManager.audioManager.PlaySingle(audioClip, true);
-        if (temp.a <= 0)
+        if (color.a <= 0)
         {
             GameObject effectClone;
             effectClone = Instantiate(effect, col.gameObject.transform.position, Quaternion.identity);

@@ -30,11 +30,11 @@ public class Siro : MonoBehaviour
             // true means the sound starts only when the effect source is idle, so calling it every
             // step doesn't restart it.
             AudioManager.audioManager.PlaySingle(audioClip, true);
-            Color alpha = nuocsiro.GetComponent<SpriteRenderer>().color;
+            Color color = nuocsiro.GetComponent<SpriteRenderer>().color;
             // Alpha grows by 0.01 per step, so filling from 0 takes about 100 physics steps.
-            alpha.a += 0.01F;
-            nuocsiro.GetComponent<SpriteRenderer>().color = alpha;
-            if (alpha.a >= 1 && drag1.check2)
+            color.a += 0.01F;
+            nuocsiro.GetComponent<SpriteRenderer>().color = color;
+            if (color.a >= 1 && drag1.check2)
             {
                 GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("VoTay");
                 drag1.check2 = false;

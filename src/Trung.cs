@@ -35,9 +35,9 @@ public class Trung : MonoBehaviour
     {
         this.transform.GetComponent<Dragable2>().check2 = false;
         this.transform.GetComponent<SpriteRenderer>().enabled = false;
-        GameObject effectClone2 = Instantiate(quaTrung, new Vector3(-1.35F, -0.46F), Quaternion.identity);
+        GameObject quaTrungClone = Instantiate(quaTrung, new Vector3(-1.35F, -0.46F), Quaternion.identity);
         yield return new WaitForSeconds(1.0F);
-        Destroy(effectClone2);
+        Destroy(quaTrungClone);
         trungTrongBat.SetActive(true);
         yield return new WaitForSeconds(0.5F);
         actionNext.SetActive(true);

@@ -34,10 +34,10 @@ public class VoiHS_6 : MonoBehaviour {
 	{
 		if (col.gameObject.tag == "VetNuoc")
 		{
-			var a = col.gameObject.GetComponent<SpriteRenderer>().color;
-			a.a += 0.005f;
-			col.gameObject.GetComponent<SpriteRenderer>().color = a;
-			if (a.a >= 1)
+			Color color = col.gameObject.GetComponent<SpriteRenderer>().color;
+			color.a += 0.005f;
+			col.gameObject.GetComponent<SpriteRenderer>().color = color;
+			if (color.a >= 1)
 			{
 				GetComponent<Dragable2>().check2 = false;
 				GameObject effectClone = Instantiate(effect, new Vector3(0f,0f), Quaternion.identity);
