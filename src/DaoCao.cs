@@ -56,7 +56,7 @@ public class DaoCao : MonoBehaviour
         Destroy(effectClone, 5f);
         // The parent slides to x = -6 in local space and keeps its y, which moves the tool off
         // screen.
-        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(-6, transform.parent.gameObject.transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(-6, transform.parent.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
         yield return new WaitForSeconds(1f);
         actionNext.SetActive(true);
     }

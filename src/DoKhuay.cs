@@ -35,7 +35,7 @@ public class DoKhuay : MonoBehaviour {
         for (int i = 0; i < listVisible.Length; i++)
         {
             // Every listed item is hidden so only the mixture shows while it stirs.
-            listVisible[i].gameObject.SetActive(false);
+            listVisible[i].SetActive(false);
         }
 
         honHop.SetActive(true);

@@ -87,7 +87,7 @@ public class Dragable : MonoBehaviour
                 AudioManager.audioManager.PlaySingle(audioClip1, false);
             }
             check = false;
-            iTween.MoveTo(transform.gameObject, iTween.Hash(
+            iTween.MoveTo(gameObject, iTween.Hash(
                     "position", posStart,
                     "time", 0.5F,
                     "easetype", iTween.EaseType.linear));
@@ -99,11 +99,11 @@ public class Dragable : MonoBehaviour
 
     public void MoveBack()
     {
-        iTween.MoveTo(transform.gameObject, iTween.Hash(
+        iTween.MoveTo(gameObject, iTween.Hash(
                 "position", posStart,
                 "time", 0.5F,
                 "easetype", iTween.EaseType.linear));
-        iTween.RotateTo(transform.gameObject, iTween.Hash(
+        iTween.RotateTo(gameObject, iTween.Hash(
                 "rotation", new Vector3(0.0F, 0.0F, 0.0F),
                 "time", 0.1F,
                 "easetype", iTween.EaseType.linear));

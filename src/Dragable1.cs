@@ -133,7 +133,7 @@ public class Dragable1 : MonoBehaviour
     /// </summary>
     public void MoveBack()
     {
-        iTween.MoveTo(gameObjectMove.transform.gameObject, iTween.Hash(
+        iTween.MoveTo(gameObjectMove, iTween.Hash(
                 "position", posStart,
                 "time", 0.5F,
                 "easetype", iTween.EaseType.linear));

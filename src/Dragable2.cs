@@ -63,7 +63,7 @@ public class Dragable2 : MonoBehaviour
         {
             AudioManager.audioManager.PlaySingle(audioClip1, false);
             check = false;
-            iTween.MoveTo(transform.gameObject, iTween.Hash(
+            iTween.MoveTo(gameObject, iTween.Hash(
                     "position", posStart,
                     "time", 0.5F,
                     "easetype", iTween.EaseType.linear));

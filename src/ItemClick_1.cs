@@ -243,7 +243,6 @@ public class ItemClick_1 : MonoBehaviour
 				listItem[i].SetActive(false);
 			}
 		}
-		yield break;
 	}
 
 	private IEnumerator MoveClickItem1(int id, GameObject[] listItem, GameObject[] listItemMove)
@@ -281,6 +280,5 @@ public class ItemClick_1 : MonoBehaviour
 				listItem[i].SetActive(false);
 			}
 		}
-		yield break;
 	}
 }

@@ -56,7 +56,7 @@ public class KemDuong5 : MonoBehaviour
     IEnumerator DelayTime(Collider2D col)
     {
         yield return new WaitForSeconds(0.5f);
-        iTween.MoveTo(transform.gameObject, iTween.Hash("position", new Vector3(-6, transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+        iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(-6, transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
         yield return new WaitForSeconds(0.5f);
 
         col.gameObject.GetComponent<Animator>().enabled = true;

@@ -50,7 +50,7 @@ public class KeoXit : MonoBehaviour
     {
         // The parent moves to x = 6 locally over 0.5 seconds, and the next hand appears when the
         // move ends.
-        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(6, transform.parent.gameObject.transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(6, transform.parent.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
         yield return new WaitForSeconds(0.5f);
         banTayChiTan.SetActive(true);
     }

@@ -53,7 +53,7 @@ public class KhanLau_51 : MonoBehaviour
     {
         yield return new WaitForSeconds(0.5f);
         // finishJob is enabled as the slide starts, without waiting for the move to end.
-        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(-6, transform.parent.gameObject.transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(-6, transform.parent.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
         finishJob.SetActive(true);
     }
 }

@@ -73,7 +73,7 @@ public class NapMayGiat : MonoBehaviour {
 		if(check1 == true)
 		{
 			this.transform.GetChild(0).gameObject.SetActive(false);
-			iTween.RotateTo(this.transform.gameObject,iTween.Hash("rotation", new Vector3(0,0,0),"time",2,"easetype", iTween.EaseType.linear));
+			iTween.RotateTo(this.gameObject,iTween.Hash("rotation", new Vector3(0,0,0),"time",2,"easetype", iTween.EaseType.linear));
 			yield return new WaitForSeconds(2.5f);
 			banTayChiGio.SetActive(true);
 			step1++;
@@ -85,7 +85,7 @@ public class NapMayGiat : MonoBehaviour {
 		else
 		{
 			this.transform.GetChild(0).gameObject.SetActive(false);
-			iTween.RotateTo(this.transform.gameObject,iTween.Hash("rotation", new Vector3(0,0,0),"time",2,"easetype", iTween.EaseType.linear));
+			iTween.RotateTo(this.gameObject,iTween.Hash("rotation", new Vector3(0,0,0),"time",2,"easetype", iTween.EaseType.linear));
 			yield return new WaitForSeconds(2.5f);
 			// Only x changes to 6; the basket keeps its current height.
 			iTween.MoveTo(gioDungChung,iTween.Hash("position", new Vector3(6,gioDungChung.transform.position.y,0),"time",0.5f,"easetype", iTween.EaseType.linear));

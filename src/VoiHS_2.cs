@@ -52,7 +52,7 @@ public class VoiHS_2 : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         // The parent slides to local x = -6 while keeping its y, and banTayNext appears after one
         // second.
-        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(-6, transform.parent.gameObject.transform.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
+        iTween.MoveTo(transform.parent.gameObject, iTween.Hash("position", new Vector3(-6, transform.parent.localPosition.y), "time", 0.5f, "easetype", iTween.EaseType.linear, "isLocal", true));
         yield return new WaitForSeconds(1f);
         banTayNext.SetActive(true);
     }
