@@ -36,158 +36,98 @@ public class But : MonoBehaviour
 	/// </summary>
 	private IEnumerator DelayTime()
 	{
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(0.265f, 0.823f),
-			"time",
-			2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(0.265f, 0.823f),
+			"time", 2f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(2f);
 
 		// The looped sound and child animator run only while the object sweeps along a line; both
 		// stop before the next approach move.
 		AudioManager.audioManager.PlaySingleLoop(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = true;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(2.114f, 0.751f),
-			"time",
-			3f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(2.114f, 0.751f),
+			"time", 3f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		this.text.SetActive(true);
 		yield return new WaitForSeconds(3f);
 
 		AudioManager.audioManager.StopSingle(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = false;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-0.074f, -0.017f),
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(-0.074f, -0.017f),
+			"time", 1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(1f);
 
 		AudioManager.audioManager.PlaySingleLoop(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = true;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(2.06f, -0.017f),
-			"time",
-			3f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(2.06f, -0.017f),
+			"time", 3f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		this.text1.SetActive(true);
 		yield return new WaitForSeconds(3f);
 
 		AudioManager.audioManager.StopSingle(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = false;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-0.03f, -0.356f),
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(-0.03f, -0.356f),
+			"time", 1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(1f);
 
 		AudioManager.audioManager.PlaySingleLoop(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = true;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(2.283f, -0.356f),
-			"time",
-			3f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(2.283f, -0.356f),
+			"time", 3f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		this.text2.SetActive(true);
 		yield return new WaitForSeconds(3f);
 
 		AudioManager.audioManager.StopSingle(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = false;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-0.128f, -0.678f),
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(-0.128f, -0.678f),
+			"time", 1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(1f);
 
 		AudioManager.audioManager.PlaySingleLoop(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = true;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(2.408f, -0.678f),
-			"time",
-			3f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(2.408f, -0.678f),
+			"time", 3f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		this.text3.SetActive(true);
 		yield return new WaitForSeconds(3f);
 
 		AudioManager.audioManager.StopSingle(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = false;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(1.417f, -1.089f),
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(1.417f, -1.089f),
+			"time", 1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(1f);
 
 		AudioManager.audioManager.PlaySingleLoop(this.audioClip);
 		base.transform.GetChild(0).GetComponent<Animator>().enabled = true;
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(2.069f, -1.089f),
-			"time",
-			3f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(2.069f, -1.089f),
+			"time", 3f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		this.text4.SetActive(true);
 		yield return new WaitForSeconds(3f);
 		AudioManager.audioManager.StopSingle(this.audioClip);

@@ -29,15 +29,10 @@ public class ClickButThu : MonoBehaviour
 	private IEnumerator DelayTime()
 	{
 		base.transform.GetChild(0).gameObject.SetActive(false);
-		iTween.ScaleTo(this.bar, iTween.Hash(new object[]
-		{
-			"scale",
-			new Vector3(0f, 0f, 0f),
-			"time",
-			1,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.ScaleTo(this.bar, iTween.Hash(
+			"scale", new Vector3(0f, 0f, 0f),
+			"time", 1,
+			"easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds(1f);
 
 		this.bucthu.SetActive(true);

@@ -75,123 +75,69 @@ public class ItemClick_1 : MonoBehaviour
 		this.ItemVienHoaVan.SetActive(false);
 		this.keoCat.SetActive(true);
 		AudioManager.audioManager.PlaySingleLoop(this.audioClip1);
-		iTween.MoveTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-0.24f, -1.38f),
-			"time",
-			2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(this.keoCat, iTween.Hash(
+			"position", new Vector3(-0.24f, -1.38f),
+			"time", 2f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(2f);
 
-		iTween.RotateTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"rotation",
-			new Vector3(0f, 0f, 180f),
-			"time",
-			0.1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.RotateTo(this.keoCat, iTween.Hash(
+			"rotation", new Vector3(0f, 0f, 180f),
+			"time", 0.1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(0.1f);
 
-		iTween.MoveTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(2.56f, -1.38f),
-			"time",
-			3.7f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(this.keoCat, iTween.Hash(
+			"position", new Vector3(2.56f, -1.38f),
+			"time", 3.7f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(3.5f);
 
-		iTween.RotateTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"rotation",
-			new Vector3(0f, 0f, 270f),
-			"time",
-			0.1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.RotateTo(this.keoCat, iTween.Hash(
+			"rotation", new Vector3(0f, 0f, 270f),
+			"time", 0.1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(0.1f);
 
-		iTween.MoveTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(2.56f, 1.38f),
-			"time",
-			3.7f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(this.keoCat, iTween.Hash(
+			"position", new Vector3(2.56f, 1.38f),
+			"time", 3.7f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(3.5f);
 
-		iTween.RotateTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"rotation",
-			new Vector3(0f, 0f, 360f),
-			"time",
-			0.1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.RotateTo(this.keoCat, iTween.Hash(
+			"rotation", new Vector3(0f, 0f, 360f),
+			"time", 0.1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(0.1f);
 
-		iTween.MoveTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-0.24f, 1.38f),
-			"time",
-			3.7f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(this.keoCat, iTween.Hash(
+			"position", new Vector3(-0.24f, 1.38f),
+			"time", 3.7f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(3.5f);
 
-		iTween.RotateTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"rotation",
-			new Vector3(0f, 0f, 90f),
-			"time",
-			0.1f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.RotateTo(this.keoCat, iTween.Hash(
+			"rotation", new Vector3(0f, 0f, 90f),
+			"time", 0.1f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		// This wait is 0.5 s, longer than the 0.1 s rotation, before the final 1.6 s move back to
 		// centre.
 		yield return new WaitForSeconds(0.5f);
 
-		iTween.MoveTo(this.keoCat, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-0.24f, 0.22f),
-			"time",
-			1.6f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(this.keoCat, iTween.Hash(
+			"position", new Vector3(-0.24f, 0.22f),
+			"time", 1.6f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(1.6f);
 
 		// The looped cutting sound must be stopped here; PlaySingleLoop keeps it running until
@@ -212,15 +158,10 @@ public class ItemClick_1 : MonoBehaviour
 	private IEnumerator MoveClickItem(int id, GameObject[] listItem, GameObject[] listItemMove)
 	{
 		GameObject item = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
-		iTween.MoveTo(item, iTween.Hash(new object[]
-		{
-			"position",
-			listItem[id].transform.position,
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.MoveTo(item, iTween.Hash(
+			"position", listItem[id].transform.position,
+			"time", 1f,
+			"easetype", iTween.EaseType.linear));
 		UnityEngine.Object.Destroy(this.BarItem);
 		yield return new WaitForSeconds(1f);
 
@@ -248,15 +189,10 @@ public class ItemClick_1 : MonoBehaviour
 	private IEnumerator MoveClickItem1(int id, GameObject[] listItem, GameObject[] listItemMove)
 	{
 		GameObject item = UnityEngine.Object.Instantiate(listItemMove[id], Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity);
-		iTween.MoveTo(item, iTween.Hash(new object[]
-		{
-			"position",
-			listItem[id].transform.position,
-			"time",
-			1f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.MoveTo(item, iTween.Hash(
+			"position", listItem[id].transform.position,
+			"time", 1f,
+			"easetype", iTween.EaseType.linear));
 		// Same flight as MoveClickItem, but the ribbon bar is destroyed instead. The end swaps
 		// group1 for group2 rather than showing actionNext.
 		UnityEngine.Object.Destroy(this.ItemRuyBang);

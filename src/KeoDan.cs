@@ -25,17 +25,11 @@ public class KeoDan : MonoBehaviour
 	/// </summary>
 	private IEnumerator DelayTime()
 	{
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(0.23f, 1.52f),
-			"time",
-			2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"isLocal",
-			true
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(0.23f, 1.52f),
+			"time", 2f,
+			"easetype", iTween.EaseType.linear,
+			"isLocal", true));
 		yield return new WaitForSeconds(2f);
 
 		AudioManager.audioManager.PlaySingleLoop(this.audioClip);

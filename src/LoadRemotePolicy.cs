@@ -82,27 +82,12 @@ public class LoadRemotePolicy : MonoBehaviour
 	/// </summary>
 	private void ParseDataServerEnd(string data)
 	{
-		string[] parts = data.Split(new string[]
-		{
-			"|"
-		}, StringSplitOptions.None);
-		string[] field2 = parts[2].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
-		string[] field3 = parts[3].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
+		string[] parts = data.Split(new string[] { "|" }, StringSplitOptions.None);
+		string[] field2 = parts[2].Split(new string[] { "=" }, StringSplitOptions.None);
+		string[] field3 = parts[3].Split(new string[] { "=" }, StringSplitOptions.None);
 		GameObject.Find("LoadAdsApp").GetComponent<LoadXmlImage>().ParseDataServerEnd(field3[1], field2[1]);
-		string[] field0 = parts[0].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
-		string[] field1 = parts[1].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
+		string[] field0 = parts[0].Split(new string[] { "=" }, StringSplitOptions.None);
+		string[] field1 = parts[1].Split(new string[] { "=" }, StringSplitOptions.None);
 		GameObject.Find("LoadAdsApp").GetComponent<LoadAdsInApp>().ParseDataServerEnd(field0[1], field1[1]);
 	}
 
@@ -129,53 +114,23 @@ public class LoadRemotePolicy : MonoBehaviour
 	/// </summary>
 	private void ParseDataServer(string data)
 	{
-		string[] parts = data.Split(new string[]
-		{
-			"|"
-		}, StringSplitOptions.None);
-		string[] privacyField = parts[0].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
-		string[] policyField = parts[1].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
+		string[] parts = data.Split(new string[] { "|" }, StringSplitOptions.None);
+		string[] privacyField = parts[0].Split(new string[] { "=" }, StringSplitOptions.None);
+		string[] policyField = parts[1].Split(new string[] { "=" }, StringSplitOptions.None);
 		string onValue = "on";
-		string[] loadTimeField = parts[3].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
-		string[] showTimeField = parts[4].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
-		string[] caseField = parts[2].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
+		string[] loadTimeField = parts[3].Split(new string[] { "=" }, StringSplitOptions.None);
+		string[] showTimeField = parts[4].Split(new string[] { "=" }, StringSplitOptions.None);
+		string[] caseField = parts[2].Split(new string[] { "=" }, StringSplitOptions.None);
 		// Field 2 is caseToUse, field 3 is loadTime and field 4 is showTime, so the read order
 		// differs from the field order.
 		this.caseToUse = int.Parse(caseField[1]);
 		this.loadTime = int.Parse(loadTimeField[1]);
 		this.showTime = int.Parse(showTimeField[1]);
-		string[] field7 = parts[7].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
-		string[] field8 = parts[8].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
+		string[] field7 = parts[7].Split(new string[] { "=" }, StringSplitOptions.None);
+		string[] field8 = parts[8].Split(new string[] { "=" }, StringSplitOptions.None);
 		GameObject.Find("LoadAdsApp").GetComponent<LoadXmlImage>().ParseDataServer(field8[1], field7[1]);
-		string[] field5 = parts[5].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
-		string[] field6 = parts[6].Split(new string[]
-		{
-			"="
-		}, StringSplitOptions.None);
+		string[] field5 = parts[5].Split(new string[] { "=" }, StringSplitOptions.None);
+		string[] field6 = parts[6].Split(new string[] { "=" }, StringSplitOptions.None);
 		GameObject.Find("LoadAdsApp").GetComponent<LoadAdsInApp>().ParseDataServer(field5[1], field6[1]);
 		// Only the exact lowercase value "on" turns a button on; any other value turns it off.
 		if (privacyField[1].Equals(onValue))

@@ -36,44 +36,24 @@ public class PhongBi : MonoBehaviour
 		base.transform.GetComponent<Dragable2>().check2 = false;
 		// Move and rotate run together for 0.5 s, then move and shrink run together for 0.5 s.
 		// Each wait matches its tween length.
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-2.618f, 0.432f, 0f),
-			"time",
-			0.5f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
-		iTween.RotateTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"rotation",
-			new Vector3(0f, 0f, 90f),
-			"time",
-			0.5f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(-2.618f, 0.432f, 0f),
+			"time", 0.5f,
+			"easetype", iTween.EaseType.linear));
+		iTween.RotateTo(base.gameObject, iTween.Hash(
+			"rotation", new Vector3(0f, 0f, 90f),
+			"time", 0.5f,
+			"easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds(0.5f);
 
-		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-2.618f, -1.017f, 0f),
-			"time",
-			0.5f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
-		iTween.ScaleTo(base.gameObject, iTween.Hash(new object[]
-		{
-			"scale",
-			new Vector3(0.1f, 0.1f, 0f),
-			"time",
-			0.5f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.MoveTo(base.gameObject, iTween.Hash(
+			"position", new Vector3(-2.618f, -1.017f, 0f),
+			"time", 0.5f,
+			"easetype", iTween.EaseType.linear));
+		iTween.ScaleTo(base.gameObject, iTween.Hash(
+			"scale", new Vector3(0.1f, 0.1f, 0f),
+			"time", 0.5f,
+			"easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds(0.5f);
 
 		GameObject effectClone = UnityEngine.Object.Instantiate(this.effect, col.gameObject.transform.position, Quaternion.identity);
@@ -81,15 +61,10 @@ public class PhongBi : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 
 		// The mailbox slides to x=-6 keeping its height.
-		iTween.MoveTo(col.gameObject, iTween.Hash(new object[]
-		{
-			"position",
-			new Vector3(-6f, col.gameObject.transform.position.y, 0f),
-			"time",
-			0.5f,
-			"easetype",
-			iTween.EaseType.linear
-		}));
+		iTween.MoveTo(col.gameObject, iTween.Hash(
+			"position", new Vector3(-6f, col.gameObject.transform.position.y, 0f),
+			"time", 0.5f,
+			"easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds(0.5f);
 
 		GameObject.Find("NVChinh").GetComponent<Animator>().SetTrigger("VoTay");
