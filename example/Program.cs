@@ -1,5 +1,5 @@
 // The start: does the host's part that Unity's scenes would do. It makes the menu with the game's
-// own classes, clicks the open level, and in the scene that loads plays one kitchen step (K3: the
+// own classes, clicks the open level, and in the scene that loads plays one kitchen step (the
 // butter dragged onto the pot), printing what happens.
 using System;
 using UnityEngine;
@@ -75,7 +75,7 @@ static class Program
         Console.WriteLine("Scene loaded: " + SceneManager.GetActiveScene().name + ", menu gone: " + (menu == null)
             + ", click sound: " + audio.effectSource.clip.name);
 
-        // The kitchen scene: its camera, the main character, the pot and the butter (K3).
+        // The kitchen scene: its camera, the main character, the pot and the butter.
         cam = MakeCamera();
         Animator hero = Make("NVChinh").AddComponent<Animator>();
         GameObject pot = Make("Xoong", 2f, -1f);

@@ -1,4 +1,4 @@
-// Section B of shared/JOBS.md: the bath and body spa (B1 to B23).
+// The bath and body spa.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Section C of shared/JOBS.md: cleaning, garden and play (C1 to C12).
+// Cleaning, garden and play.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Section D of shared/JOBS.md: dress-up, make-up, cards and letters (D1 to D10).
+// Dress-up, make-up, cards and letters.
 using System;
 using UnityEngine;
 using Xunit;

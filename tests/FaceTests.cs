@@ -1,4 +1,4 @@
-// Section F of shared/JOBS.md: face and hair (F1 to F12).
+// Face and hair.
 using UnityEngine;
 using Xunit;
 

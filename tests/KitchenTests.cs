@@ -1,4 +1,4 @@
-// Section K of shared/JOBS.md: the kitchen (K1 to K22).
+// The kitchen.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Section L of shared/JOBS.md: the laundry (L1 to L12).
+// The laundry.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Section M of shared/JOBS.md: menus and shared services (M1 to M9).
+// Menus and shared services.
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;

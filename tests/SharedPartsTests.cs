@@ -1,4 +1,4 @@
-// Section M of shared/JOBS.md: the shared parts (M10 to M17).
+// The shared parts.
 using UnityEngine;
 using Xunit;
 
