@@ -68,8 +68,8 @@ public class CreatObjectMove : MonoBehaviour {
 		if(objectInstance != null)
 		{
 			// Z of 10 places the copy 10 units in front of the main camera.
-			Vector3 newPosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10.0f);
-			Vector3 position = Camera.main.ScreenToWorldPoint(newPosition);
+			Vector3 mousePos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10.0f);
+			Vector3 position = Camera.main.ScreenToWorldPoint(mousePos);
 			objectInstance.transform.position = position; 
 		}
 		else

@@ -25,7 +25,7 @@ public class LoadRemotePolicy : MonoBehaviour
 
 	public string LinkServerForEnd;
 
-	private string StringDataJson;
+	private string StringData;
 
 	public LoadRemotePolicy.ParentsControl BtPrivacyShow;
 
@@ -71,8 +71,8 @@ public class LoadRemotePolicy : MonoBehaviour
 
 		if (www.error == null)
 		{
-			this.StringDataJson = www.text;
-			this.ParseDataServerEnd(this.StringDataJson);
+			this.StringData = www.text;
+			this.ParseDataServerEnd(this.StringData);
 		}
 	}
 
@@ -103,8 +103,8 @@ public class LoadRemotePolicy : MonoBehaviour
 
 		if (www.error == null)
 		{
-			this.StringDataJson = www.text;
-			this.ParseDataServer(this.StringDataJson);
+			this.StringData = www.text;
+			this.ParseDataServer(this.StringData);
 		}
 	}
 

@@ -33,8 +33,8 @@ public class PanelFinish : MonoBehaviour
 		this.sao2.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 
-		int rad = UnityEngine.Random.Range(0, 5);
-		if (rad >= 2)
+		int random = UnityEngine.Random.Range(0, 5);
+		if (random >= 2)
 		{
 			this.sao3.SetActive(true);
 		}
